@@ -526,6 +526,9 @@ namespace SatChannelListEditor
 
             using (StreamWriter lst = new StreamWriter(strFilePath,false, Encoding.GetEncoding(1252)))
             {
+                // The reader splits on "\r\n", so every line ends with it, whatever the platform's
+                // own line end is.
+                lst.NewLine = "\r\n";
                 lst.WriteLine(StartFile);
                 lst.WriteLine("");
                 //Satellites

@@ -814,6 +814,9 @@ namespace SatChannelListEditor
             // name length
             arrSatBytes[31] = (byte)arrSatName.Length;
 
+            // index, read back from byte 4; a satellite with no raw bytes would otherwise get 0
+            arrSatBytes[4] = (byte)sat.Index;
+
             // The record checksum is the sum of every byte before the last two, stored low byte
             // first.
             int iChecksum = 0;

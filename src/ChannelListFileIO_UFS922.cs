@@ -555,7 +555,7 @@ namespace SatChannelListEditor
             }
 
             Channel_UFS922 newChannel = new Channel_UFS922(index, name, eType, serviceID, serviceIndex,
-                shortName, freqChar, program, encrypted, block, skip, freqValue, srValue, sid, tid, onid,
+                shortName, freqChar, program, encrypted, block, skip, freqValue, srValue, sid, onid, tid,
                 vpid, apid, ppid);
 
             // A channel is linked only to transponders already read. Satellitelist must come

@@ -515,6 +515,7 @@ namespace SatChannelListEditor
 					else
 					{
 						this.Close();
+						return;
 					}
 				}
 				else

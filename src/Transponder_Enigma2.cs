@@ -75,6 +75,7 @@ namespace SatChannelListEditor
 
         public enum Modulation_E2
         {
+            Undefined = -1,
             Auto = 0,
             QPSK = 1,
             M8PSK = 2,
@@ -95,6 +96,7 @@ namespace SatChannelListEditor
 
         public enum RollOff_E2
         {
+            Undefined = -1,
             alpha_0_35 = 0,
             alpha_0_25 = 1,
             alpha_0_20 = 2
@@ -102,6 +104,7 @@ namespace SatChannelListEditor
 
         public enum System_E2
         {
+            Undefined = -1,
             DVB_S = 0,
             DVB_S2 = 1
         }

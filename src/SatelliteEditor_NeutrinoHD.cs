@@ -1,0 +1,42 @@
+using System.Windows.Forms;
+
+namespace SatChannelListEditor
+{
+    /// <summary>
+    /// This form enables the user to create or change a satellite of the NeutrinoHD receiver
+    /// (name and position; Diseqc and Uncommitted are kept as they are).
+    /// </summary>
+    public class SatelliteEditor_NeutrinoHD : SatelliteEditorBase
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SatelliteEditor_NeutrinoHD"/> class for new satellites.
+        /// </summary>
+        /// <param name="channelList">The channel list object.</param>
+        /// <param name="satellitesListView">The ListView instance.</param>
+        public SatelliteEditor_NeutrinoHD(ChannelList channelList, ListView satellitesListView)
+            : base(channelList, satellitesListView, false)
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SatelliteEditor_NeutrinoHD"/> class for existing satellites.
+        /// </summary>
+        public SatelliteEditor_NeutrinoHD(ChannelList channelList, Satellite_NeutrinoHD satellite, ListViewItem satelliteItem,
+            ListView satellitesListView, ListView transpondersListView, ListView tvListView, ListView radioListView)
+            : this(channelList, satellitesListView)
+        {
+            InitExistingSatellite(satellite, satelliteItem, transpondersListView, tvListView, radioListView);
+        }
+        #endregion
+
+        /// <summary>
+        /// The band is always empty for this receiver, so it is not passed on.
+        /// </summary>
+        protected override Satellite CreateSatellite(int iIndex, string strName, int iLongitude, string strBand)
+        {
+            return new Satellite_NeutrinoHD(iIndex, strName, iLongitude);
+        }
+    }
+}

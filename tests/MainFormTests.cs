@@ -1,0 +1,187 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SatChannelListEditor.Tests
+{
+    public class MainFormTests : IDisposable
+    {
+        // One satellite at 19.2E, one transponder, one TV and one radio service.
+        const string Lamedb = "eDVB services /4/\ntransponders\n00c00000:0001:0001\n\ts 11494000:22000000:1:2:192:2:0\n/\nend\n"
+            + "services\n0001:00c00000:0001:0001:1:0\nDas Erste\np:ARD\n0002:00c00000:0001:0001:2:0\nRadio One\np:ARD\nend\n";
+
+        readonly string m_Dir = Path.Combine(Path.GetTempPath(), "MainFormTests_" + Guid.NewGuid().ToString("N"));
+        readonly Configuration m_Config = new Configuration();
+        readonly MainForm m_Form;
+
+        public MainFormTests()
+        {
+            Directory.CreateDirectory(Path.Combine(m_Dir, "seed"));
+            File.WriteAllText(Path.Combine(m_Dir, "seed", "lamedb"), Lamedb);
+            m_Form = new MainForm(m_Config);
+        }
+
+        public void Dispose()
+        {
+            m_Form.Dispose();
+            Directory.Delete(m_Dir, true);
+        }
+
+        ListView TV { get { return m_Config.MainControl.ListViewTV; } }
+        ListView Radio { get { return m_Config.MainControl.ListViewRadio; } }
+
+        void OpenSeed(Receiver enigma2)
+        {
+            m_Config.CurrentReceiver = enigma2;
+            Assert.True(m_Form.OpenChannelList(Path.Combine(m_Dir, "seed")));
+        }
+
+        [Fact]
+        public void StartWiresConfigurationAndBuildsColumns()
+        {
+            Assert.Same(m_Form, m_Config.MainForm);
+            Assert.Same(m_Config, m_Config.MainControl.Configuration);
+            Assert.NotEqual(0, TV.Columns.Count);
+
+            m_Form.CreateNewChannelList();
+            Assert.NotNull(m_Config.ChannelList);
+        }
+
+        // The seed is opened as Enigma2, converted along the chain, saved with the last receiver's
+        // writer and opened again with its reader.
+        [Theory]
+        [InlineData("Enigma2_V4")]
+        [InlineData("Enigma2_V3")]
+        [InlineData("Enigma2_V4 UFS_910_RAW")]
+        [InlineData("Enigma2_V4 UFS_910_XML")]
+        [InlineData("Enigma2_V4 UFS_910_RAW UFS_821")]
+        [InlineData("Enigma2_V4 UFS_922")]
+        [InlineData("Enigma2_V4 Titan")]
+        [InlineData("Enigma2_V4 NeutrinoHD")]
+        public void SaveAndOpenForEachReceiver(string chain)
+        {
+            Receiver[] receivers = chain.Split(' ').Select(s => (Receiver)Enum.Parse(typeof(Receiver), s)).ToArray();
+            OpenSeed(receivers[0]);
+            foreach (Receiver receiver in receivers.Skip(1))
+                m_Form.ChangeReceiver(receiver);
+            Receiver last = receivers.Last();
+            Assert.Equal(last, m_Config.CurrentReceiver);
+
+            string path = Path.Combine(m_Dir, "saved");
+            Directory.CreateDirectory(path);
+            if (!MainForm.UsesFolder(last))
+                path = Path.Combine(path, "list");
+            m_Form.SaveChannelList(path);
+            ChannelList saved = m_Config.ChannelList;
+
+            Assert.True(m_Form.OpenChannelList(path));
+            Assert.NotSame(saved, m_Config.ChannelList);
+            Assert.Equal("Das Erste", m_Config.ChannelList.TVChannels.Single().Name);
+            Assert.Equal(1, TV.Items.Count);
+            Assert.Equal(1, Radio.Items.Count);
+        }
+
+        [Fact]
+        public void ReceiverChangeConvertsOrClosesTheList()
+        {
+            OpenSeed(Receiver.Enigma2_V4);
+
+            m_Form.ChangeReceiver(Receiver.Titan);
+            Assert.IsType<Channel_Titan>(m_Config.ChannelList.TVChannels.Single());
+            Assert.Same(m_Config.ChannelList.TVChannels[0], TV.Items[0].Tag);
+
+            // There is no converter from Titan to UFS821.
+            m_Form.ChangeReceiver(Receiver.UFS_821);
+            Assert.Null(m_Config.ChannelList);
+            Assert.Equal(0, TV.Items.Count);
+        }
+
+        [Fact]
+        public void ImportAddsMissingSatelliteAndTransponderOnce()
+        {
+            m_Config.CurrentReceiver = Receiver.Enigma2_V4;
+            m_Form.CreateNewChannelList();
+            string seed = Path.Combine(m_Dir, "seed");
+
+            m_Form.AddChannels(ChannelListFileIO_Enigma2.ReadChannelList(seed, m_Config).TVChannels);
+            m_Form.AddChannels(ChannelListFileIO_Enigma2.ReadChannelList(seed, m_Config).TVChannels);
+
+            ChannelList list = m_Config.ChannelList;
+            Assert.Single(list.Satellites);
+            Assert.Single(list.Transponders);
+            Assert.Same(list.Transponders[0], list.TVChannels[1].ParentTransponder);
+            Assert.Equal(2, list.TVChannels[1].Index);
+            Assert.Equal(2, TV.Items.Count);
+        }
+
+        [Fact]
+        public void ProfileSwitchAppliesSettingsAndReceiver()
+        {
+            OpenSeed(Receiver.Enigma2_V3);
+            ReceiverProfile_Enigma2 enigma2 = new ReceiverProfile_Enigma2();
+            enigma2.Enigma2_FtpHostname = "127.0.0.1";
+            ReceiverProfile_Titan titan = new ReceiverProfile_Titan();
+            titan.Titan_FtpHostname = "127.0.0.1";
+
+            // The Enigma2 profile (which reports V4) keeps a V3 receiver and its list.
+            m_Form.ApplyReceiverProfile(enigma2);
+            Assert.Equal(Receiver.Enigma2_V3, m_Config.CurrentReceiver);
+            Assert.Equal("127.0.0.1", m_Config.Enigma2_FtpHostname);
+            Assert.NotNull(m_Config.ChannelList);
+
+            m_Form.ApplyReceiverProfile(titan);
+            Assert.Same(titan, m_Config.CurrentReceiverProfile);
+            Assert.Equal(Receiver.Titan, m_Config.CurrentReceiver);
+            Assert.Equal("127.0.0.1", m_Config.Titan_FtpHostname);
+            Assert.IsType<Channel_Titan>(m_Config.ChannelList.TVChannels.Single());
+        }
+
+        // Mono's PrintDocument.Print needs an installed printer, so the document's own page
+        // handlers are called as a print preview would call them.
+        static int CountPages(PrintDocument doc)
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(PrintDocument).GetMethod("OnBeginPrint", flags).Invoke(doc, new object[] { new PrintEventArgs() });
+            int pages = 0;
+            using (Bitmap bitmap = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                PrintPageEventArgs e;
+                do
+                {
+                    e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                    typeof(PrintDocument).GetMethod("OnPrintPage", flags).Invoke(doc, new object[] { e });
+                    pages++;
+                } while (e.HasMorePages);
+            }
+            return pages;
+        }
+
+        [Fact]
+        public void PrintPreviewPrintsTheShownChannelList()
+        {
+            OpenSeed(Receiver.Enigma2_V4);
+            m_Config.MainControl.SelectTabPage(1);
+
+            TextPrintDocument doc = m_Form.PreparePrintDocument();
+
+            Assert.Same(Radio.Items[0], doc.ObjectsToPrint.Single());
+            Assert.Equal(1, CountPages(doc));
+        }
+
+        [Fact]
+        public void DownloadIsEnabledOnlyWhereATransferExists()
+        {
+            ToolStripItem download = ((ToolStripMenuItem)m_Form.MainMenuStrip.Items[0]).DropDownItems["m_DownloadToolStripMenuItem"];
+            m_Config.CurrentReceiver = Receiver.UFS_821;
+            Assert.False(download.Enabled);
+            m_Config.CurrentReceiver = Receiver.Titan;
+            Assert.True(download.Enabled);
+        }
+    }
+}

@@ -753,6 +753,7 @@ namespace SatChannelListEditor
                         ChangeReceiver(dlg.NewReceiver);
                     InitReceiverProfileMenu();
                     InitControlsEnabledState();
+                    m_Configuration.Save();
                 }
             }
         }
@@ -762,7 +763,8 @@ namespace SatChannelListEditor
             // The dialog sets CurrentCulture, which raises LanguageSettingChanged.
             using (ChangeLanguageDialog dlg = new ChangeLanguageDialog(m_Configuration))
             {
-                dlg.ShowDialog(this);
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    m_Configuration.Save();
             }
         }
 

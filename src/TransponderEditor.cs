@@ -11,7 +11,8 @@ namespace SatChannelListEditor
 	/// <summary>
 	/// Dialog that adds a transponder to the channel list or edits one (the UFS821 uses it). On
 	/// edit, the TV and radio channels on the transponder follow the choice made in
-	/// TransponderEditConfirmation.
+	/// TransponderEditConfirmation. The editors of the other receivers derive from it and add
+	/// their own fields through the protected virtual methods.
 	/// </summary>
 	public class TransponderEditor : Form
 	{
@@ -22,20 +23,26 @@ namespace SatChannelListEditor
 		private ListView m_TVListView;
 		private ListView m_RadioListView;
 		private bool m_bCreateNewTransponder;
+		private bool m_bChannelPositionFollowsSatellite;
 		private ListViewItem m_TransponderItem;
-		private Transponder m_Transponder;
 		private Configuration m_Configuration;
 		private IContainer components;
-		private ErrorProvider m_ErrorProvider;
 		private GroupBox m_TransponderGroupBox;
-		private ComboBox m_SatelliteComboBox;
-		private ComboBox m_PolarizationComboBox;
-		private TextBox m_FrequencyTextBox;
-		private TextBox m_SymbolRateTextBox;
-		private TextBox m_ONIDTextBox;
-		private TextBox m_TIDTextBox;
-		private Button m_OKButton;
 		private Button m_CancelButton;
+
+		#endregion
+
+		#region Protected data
+
+		protected Transponder m_Transponder;
+		protected ErrorProvider m_ErrorProvider;
+		protected ComboBox m_SatelliteComboBox;
+		protected ComboBox m_PolarizationComboBox;
+		protected TextBox m_FrequencyTextBox;
+		protected TextBox m_SymbolRateTextBox;
+		protected TextBox m_ONIDTextBox;
+		protected TextBox m_TIDTextBox;
+		protected Button m_OKButton;
 
 		#endregion
 
@@ -46,6 +53,29 @@ namespace SatChannelListEditor
 		/// then overrides the selections.
 		/// </summary>
 		public TransponderEditor(Configuration config, ChannelList channelList, ListView transponderListView)
+			: this(config, channelList, transponderListView, true)
+		{
+		}
+
+		/// <summary>
+		/// Constructor for editing an existing transponder; transponderItem is the row refreshed
+		/// after a change.
+		/// </summary>
+		public TransponderEditor(Configuration config, ChannelList channelList, Transponder transp, ListViewItem transponderItem, ListView transponderListView, ListView tvListView, ListView radioListView)
+			: this(config, channelList, transponderListView)
+		{
+			InitExistingTransponder(transp, transponderItem, tvListView, radioListView);
+		}
+
+		/// <summary>
+		/// Constructor for creating a transponder, used by the editors of the other receivers with
+		/// bChannelPositionFollowsSatellite false. The UFS821 file links a channel to its
+		/// transponder also by the satellite's longitude, so only there does a channel's Position
+		/// follow a satellite change. The rows of the derived editor are added through
+		/// AddRowsAfterONID and AddModelRows while the layout is built, before the derived
+		/// constructor runs.
+		/// </summary>
+		protected TransponderEditor(Configuration config, ChannelList channelList, ListView transponderListView, bool bChannelPositionFollowsSatellite)
 		{
 			InitializeComponent();
 			InitLanguageTexts();
@@ -54,6 +84,7 @@ namespace SatChannelListEditor
 			m_ChannelList = channelList;
 			m_TranspondersListView = transponderListView;
 			m_bCreateNewTransponder = true;
+			m_bChannelPositionFollowsSatellite = bChannelPositionFollowsSatellite;
 
 			foreach (Satellite sat in m_ChannelList.Satellites)
 			{
@@ -69,12 +100,15 @@ namespace SatChannelListEditor
 			m_PolarizationComboBox.SelectedIndex = 0;
 		}
 
+		#endregion
+
+		#region Protected methods
+
 		/// <summary>
-		/// Constructor for editing an existing transponder; transponderItem is the row refreshed
-		/// after a change.
+		/// Switches the dialog to editing transp and shows its common fields; the editing
+		/// constructors call it after the creating one.
 		/// </summary>
-		public TransponderEditor(Configuration config, ChannelList channelList, Transponder transp, ListViewItem transponderItem, ListView transponderListView, ListView tvListView, ListView radioListView)
-			: this(config, channelList, transponderListView)
+		protected void InitExistingTransponder(Transponder transp, ListViewItem transponderItem, ListView tvListView, ListView radioListView)
 		{
 			m_bCreateNewTransponder = false;
 			m_Transponder = transp;
@@ -91,6 +125,93 @@ namespace SatChannelListEditor
 			m_TIDTextBox.Text = transp.TID.ToString();
 		}
 
+		/// <summary>
+		/// Parses a text box as an integer and marks it when that fails or IsValueAllowed rejects
+		/// the value.
+		/// </summary>
+		protected bool ParseTextBox(TextBox textBox, out int iValue)
+		{
+			if (Int32.TryParse(textBox.Text, out iValue) && IsValueAllowed(iValue))
+			{
+				return true;
+			}
+			textBox.Select(0, textBox.Text.Length);
+			m_ErrorProvider.SetError(textBox, Resources.ErrorProviderValidValue);
+			return false;
+		}
+
+		/// <summary>
+		/// Whether a parsed number fits the file; any integer by default.
+		/// </summary>
+		protected virtual bool IsValueAllowed(int iValue)
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// Adds the rows that follow the ONID row; none by default.
+		/// </summary>
+		protected virtual void AddRowsAfterONID()
+		{
+		}
+
+		/// <summary>
+		/// Adds the rows that follow the TID row; none by default.
+		/// </summary>
+		protected virtual void AddModelRows()
+		{
+		}
+
+		/// <summary>
+		/// Parses the text boxes of the rows added by AddRowsAfterONID, in the same order; the
+		/// first failing one is marked and false returned.
+		/// </summary>
+		protected virtual bool ParseTextBoxesAfterONID()
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// Checks the model's own inputs after all text boxes parsed and before the duplicate check;
+		/// a failing check marks its control and returns false.
+		/// </summary>
+		protected virtual bool ValidateModelInput()
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// Builds the new transponder from the common values and the model's own inputs.
+		/// </summary>
+		protected virtual Transponder CreateTransponder(int iSatelliteIndex, int iFrequency, int iSymbolRate, int iTID, int iONID, char pol)
+		{
+			return new Transponder(iSatelliteIndex, iFrequency, iSymbolRate, iTID, iONID, pol);
+		}
+
+		/// <summary>
+		/// Whether the chosen polarization differs from m_Transponder's.
+		/// </summary>
+		protected virtual bool PolarizationChanged(char pol)
+		{
+			return m_Transponder.Pol != pol;
+		}
+
+		/// <summary>
+		/// Whether any of the model's own inputs differs from m_Transponder; channels do not keep
+		/// these fields.
+		/// </summary>
+		protected virtual bool ModelFieldsChanged()
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// Writes the model's own inputs to m_Transponder, before its row is refreshed.
+		/// </summary>
+		protected virtual void ApplyModelFields(char pol)
+		{
+		}
+
 		#endregion
 
 		#region Private methods
@@ -104,20 +225,6 @@ namespace SatChannelListEditor
 		}
 
 		/// <summary>
-		/// Parses a text box as an integer and marks it when that fails.
-		/// </summary>
-		private bool ParseTextBox(TextBox textBox, out int iValue)
-		{
-			if (Int32.TryParse(textBox.Text, out iValue))
-			{
-				return true;
-			}
-			textBox.Select(0, textBox.Text.Length);
-			m_ErrorProvider.SetError(textBox, Resources.ErrorProviderValidValue);
-			return false;
-		}
-
-		/// <summary>
 		/// The first failing check marks its control and returns false. Two transponders are
 		/// duplicates when frequency, TID, ONID, symbol rate, polarization and satellite all match;
 		/// the transponder being edited may match itself.
@@ -126,8 +233,13 @@ namespace SatChannelListEditor
 		{
 			m_ErrorProvider.Clear();
 			int iONID, iTID, iSymbolRate, iFrequency;
-			if (!ParseTextBox(m_ONIDTextBox, out iONID) || !ParseTextBox(m_TIDTextBox, out iTID) ||
+			if (!ParseTextBox(m_ONIDTextBox, out iONID) || !ParseTextBoxesAfterONID() || !ParseTextBox(m_TIDTextBox, out iTID) ||
 				!ParseTextBox(m_SymbolRateTextBox, out iSymbolRate) || !ParseTextBox(m_FrequencyTextBox, out iFrequency))
+			{
+				return false;
+			}
+
+			if (!ValidateModelInput())
 			{
 				return false;
 			}
@@ -150,7 +262,7 @@ namespace SatChannelListEditor
 		private void AddNewTransponder()
 		{
 			Satellite sat = (Satellite)m_SatelliteComboBox.SelectedItem;
-			Transponder newTransp = new Transponder(sat.Index, Int32.Parse(m_FrequencyTextBox.Text), Int32.Parse(m_SymbolRateTextBox.Text),
+			Transponder newTransp = CreateTransponder(sat.Index, Int32.Parse(m_FrequencyTextBox.Text), Int32.Parse(m_SymbolRateTextBox.Text),
 				Int32.Parse(m_TIDTextBox.Text), Int32.Parse(m_ONIDTextBox.Text), (char)m_PolarizationComboBox.SelectedItem);
 			newTransp.ParentSatellite = sat;
 
@@ -178,13 +290,13 @@ namespace SatChannelListEditor
 			int iONID = Int32.Parse(m_ONIDTextBox.Text);
 
 			bool bSatelliteChanged = m_Transponder.ParentSatellite != sat;
-			bool bPolChanged = m_Transponder.Pol != pol;
+			bool bPolChanged = PolarizationChanged(pol);
 			bool bFrequencyChanged = m_Transponder.Frequency != iFrequency;
 			bool bSymbolRateChanged = m_Transponder.SR != iSymbolRate;
 			bool bTIDChanged = m_Transponder.TID != iTID;
 			bool bONIDChanged = m_Transponder.ONID != iONID;
 			// With no field changed, nothing is touched and nothing is confirmed.
-			if (!(bSatelliteChanged || bPolChanged || bFrequencyChanged || bSymbolRateChanged || bTIDChanged || bONIDChanged))
+			if (!(bSatelliteChanged || bPolChanged || bFrequencyChanged || bSymbolRateChanged || bTIDChanged || bONIDChanged || ModelFieldsChanged()))
 			{
 				return;
 			}
@@ -217,19 +329,21 @@ namespace SatChannelListEditor
 			m_Transponder.SR = iSymbolRate;
 			m_Transponder.TID = iTID;
 			m_Transponder.ONID = iONID;
+			ApplyModelFields(pol);
 			m_Transponder.UpdateTransponderListViewItem(m_TransponderItem);
 
 			if (eRes == TransponderEditConfirmation.Result.ApplyChangesToChannels)
 			{
 				// Channels keep their own copies of these fields; only the changed ones are copied.
-				// The UFS821 file links a channel to its transponder also by the satellite's
-				// longitude, so Position follows a satellite change here.
+				// Position follows a satellite change only where m_bChannelPositionFollowsSatellite
+				// says so (UFS821).
 				foreach (Channel chan in tvChannels.Concat(radioChannels))
 				{
 					if (bSatelliteChanged)
 					{
 						chan.Satellite = sat.Name;
-						chan.Position = sat.Longitude;
+						if (m_bChannelPositionFollowsSatellite)
+							chan.Position = sat.Longitude;
 					}
 					if (bPolChanged)
 						chan.Polarization = pol;
@@ -319,7 +433,7 @@ namespace SatChannelListEditor
 		/// <summary>
 		/// Adds a label and its input as the next row of the transponder group box.
 		/// </summary>
-		private void AddRow(string strLabel, Control input)
+		protected void AddRow(string strLabel, Control input)
 		{
 			int iRow = m_TransponderGroupBox.Controls.Count / 2;
 			Label label = new Label();
@@ -358,7 +472,9 @@ namespace SatChannelListEditor
 			AddRow(Resources.Frequency, this.m_FrequencyTextBox);
 			AddRow(Resources.SymbolRate, this.m_SymbolRateTextBox);
 			AddRow(Resources.ONID, this.m_ONIDTextBox);
+			AddRowsAfterONID();
 			AddRow(Resources.TID, this.m_TIDTextBox);
+			AddModelRows();
 			int iButtonTop = this.m_TransponderGroupBox.Bottom + 12;
 			this.m_OKButton = new Button();
 			this.m_OKButton.Location = new Point(12, iButtonTop);

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SatChannelListEditor.Tests
 {
-    public class MainFormTests : IDisposable
+    public class MainFormTests : IClassFixture<ReceiverStandIn>, IDisposable
     {
         // One satellite at 19.2E, one transponder, one TV and one radio service.
         const string Lamedb = "eDVB services /4/\ntransponders\n00c00000:0001:0001\n\ts 11494000:22000000:1:2:192:2:0\n/\nend\n"
@@ -18,9 +18,11 @@ namespace SatChannelListEditor.Tests
         readonly string m_Dir = Path.Combine(Path.GetTempPath(), "MainFormTests_" + Guid.NewGuid().ToString("N"));
         readonly Configuration m_Config = new Configuration();
         readonly MainForm m_Form;
+        readonly ReceiverStandIn m_Receiver;
 
-        public MainFormTests()
+        public MainFormTests(ReceiverStandIn receiver)
         {
+            m_Receiver = receiver;
             Directory.CreateDirectory(Path.Combine(m_Dir, "seed"));
             File.WriteAllText(Path.Combine(m_Dir, "seed", "lamedb"), Lamedb);
             m_Form = new MainForm(m_Config);
@@ -39,6 +41,17 @@ namespace SatChannelListEditor.Tests
         {
             m_Config.CurrentReceiver = enigma2;
             Assert.True(m_Form.OpenChannelList(Path.Combine(m_Dir, "seed")));
+        }
+
+        // Opens the Enigma2 seed as the first receiver and converts it along the others.
+        Receiver OpenAs(string chain)
+        {
+            Receiver[] receivers = chain.Split(' ').Select(s => (Receiver)Enum.Parse(typeof(Receiver), s)).ToArray();
+            OpenSeed(receivers[0]);
+            foreach (Receiver receiver in receivers.Skip(1))
+                m_Form.ChangeReceiver(receiver);
+            Assert.Equal(receivers.Last(), m_Config.CurrentReceiver);
+            return receivers.Last();
         }
 
         [Fact]
@@ -65,12 +78,7 @@ namespace SatChannelListEditor.Tests
         [InlineData("Enigma2_V4 NeutrinoHD")]
         public void SaveAndOpenForEachReceiver(string chain)
         {
-            Receiver[] receivers = chain.Split(' ').Select(s => (Receiver)Enum.Parse(typeof(Receiver), s)).ToArray();
-            OpenSeed(receivers[0]);
-            foreach (Receiver receiver in receivers.Skip(1))
-                m_Form.ChangeReceiver(receiver);
-            Receiver last = receivers.Last();
-            Assert.Equal(last, m_Config.CurrentReceiver);
+            Receiver last = OpenAs(chain);
 
             string path = Path.Combine(m_Dir, "saved");
             Directory.CreateDirectory(path);
@@ -182,6 +190,31 @@ namespace SatChannelListEditor.Tests
             Assert.False(download.Enabled);
             m_Config.CurrentReceiver = Receiver.Titan;
             Assert.True(download.Enabled);
+        }
+
+        [Theory]
+        [InlineData("Enigma2_V4 UFS_910_RAW")]
+        [InlineData("Enigma2_V4")]
+        [InlineData("Enigma2_V4 UFS_922")]
+        [InlineData("Enigma2_V4 Titan")]
+        [InlineData("Enigma2_V4 NeutrinoHD")]
+        public void UploadAndDownloadForEachReceiver(string chain)
+        {
+            OpenAs(chain);
+            m_Config.UFS910RAW_FtpHostname = "127.0.0.1:" + m_Receiver.FtpPort;
+            m_Config.UFS910RAW_FtpUsername = "root";
+            m_Config.UFS910RAW_FtpPassword = m_Config.UFS922_FtpPassword = "kathrein";
+            m_Config.Enigma2_FtpHostname = m_Config.UFS922_FtpHostname = m_Config.Titan_FtpHostname = m_Config.NeutrinoHD_FtpHostname = "127.0.0.1";
+            m_Config.Enigma2_FtpPort = m_Config.UFS922_FtpPort = m_Config.Titan_FtpPort = m_Config.NeutrinoHD_FtpPort = m_Receiver.FtpPort;
+            m_Config.Enigma2_TelnetPort = m_Config.Titan_TelnetPort = m_Config.NeutrinoHD_TelnetPort = m_Receiver.TelnetPort;
+
+            Assert.True(m_Form.UploadChannelList());
+            foreach (string file in Directory.GetFiles(m_Config.GetTmpFolder()))
+                File.Delete(file);
+            Assert.True(m_Form.DownloadChannelList());
+
+            Assert.Equal("Das Erste", m_Config.ChannelList.TVChannels.Single().Name);
+            Assert.Equal(1, Radio.Items.Count);
         }
     }
 }

@@ -25,10 +25,14 @@ namespace SatChannelListEditor.Tests
             while (!File.Exists(Path.Combine(dir, "stubs/receiver/receiver.py")))
                 dir = Path.GetDirectoryName(dir);
             ProcessStartInfo start = new ProcessStartInfo("/usr/bin/python3",
-                string.Format("\"{0}\" \"{1}\" {2} {3} --log \"{4}\"", Path.Combine(dir, "stubs/receiver/receiver.py"), Root, FtpPort, TelnetPort, Log));
+                string.Format("\"{0}\" \"{1}\" {2} {3} --log \"{4}\" --quit-on-eof", Path.Combine(dir, "stubs/receiver/receiver.py"), Root, FtpPort, TelnetPort, Log));
             start.UseShellExecute = false;
+            // Its stdin ends with this process, so the stand-in never outlives a crashed test run.
+            start.RedirectStandardInput = true;
             start.RedirectStandardOutput = true;
+            start.RedirectStandardError = true;
             m_Process = Process.Start(start);
+            m_Process.BeginErrorReadLine();
             Assert.Equal("ready", m_Process.StandardOutput.ReadLine());
         }
 

@@ -7,7 +7,8 @@
 # appends it as one line to the log; "reboot" closes the connection. A wrong login gets "Login incorrect".
 # Start (needs Debian's python3-pyftpdlib):
 #   /usr/bin/python3 stubs/receiver/receiver.py ROOT FTP_PORT TELNET_PORT [--user root] [--password kathrein] [--log FILE]
-# It prints "ready" once both ports listen, and runs until killed.
+#       [--quit-on-eof]
+# It prints "ready" once both ports listen, and runs until killed (or, with --quit-on-eof, until its stdin closes).
 import argparse
 import logging
 import os
@@ -29,6 +30,7 @@ parser.add_argument("telnet_port", type=int)
 parser.add_argument("--user", default="root")
 parser.add_argument("--password", default="kathrein")
 parser.add_argument("--log", help="file the telnet commands are appended to (default: stdout)")
+parser.add_argument("--quit-on-eof", action="store_true", help="exit when stdin closes (the starting process ended)")
 args = parser.parse_args()
 
 for folder in FOLDERS:
@@ -79,5 +81,7 @@ authorizer.add_user(args.user, args.password, args.root, perm="elradfmwMT")
 FTPHandler.authorizer = authorizer
 FTPHandler.auth_failed_timeout = 0
 ftp = FTPServer(("127.0.0.1", args.ftp_port), FTPHandler)
+if args.quit_on_eof:
+    threading.Thread(target=lambda: (sys.stdin.read(), os._exit(0)), daemon=True).start()
 print("ready", flush=True)
 ftp.serve_forever()

@@ -76,6 +76,13 @@ namespace SatChannelListEditor.Tests
         [InlineData("Enigma2_V4 UFS_922")]
         [InlineData("Enigma2_V4 Titan")]
         [InlineData("Enigma2_V4 NeutrinoHD")]
+        [InlineData("Enigma2_V3 Enigma2_V4")]
+        [InlineData("Enigma2_V4 UFS_910_XML Enigma2_V3")]
+        [InlineData("Enigma2_V4 UFS_910_XML UFS_922")]
+        [InlineData("Enigma2_V4 UFS_922 UFS_821")]
+        [InlineData("Enigma2_V4 UFS_922 UFS_910_RAW")]
+        [InlineData("Enigma2_V4 UFS_922 Enigma2_V4")]
+        [InlineData("Enigma2_V4 Titan Enigma2_V4")]
         public void SaveAndOpenForEachReceiver(string chain)
         {
             Receiver last = OpenAs(chain);

@@ -36,6 +36,12 @@ namespace SatChannelListEditor
         private const int CACHE_COUNT = 10;
 
         /// <summary>
+        /// Value of an absent cache entry: -1 ("unknown"), but 0 for the two delays, which the
+        /// channel editor takes only when not negative; a new channel starts with them at 0 too.
+        /// </summary>
+        private static readonly int[] m_AbsentCacheValues = new int[] { -1, -1, -1, -1, -1, -1, -1, 0, 0, -1 };
+
+        /// <summary>
         /// Service flags in lamedb: 1 no SDT, 2 don't show (skip), 4 no PMT (use cached PIDs).
         /// </summary>
         private const int FLAG_NOSDT = 0x01;
@@ -206,11 +212,7 @@ namespace SatChannelListEditor
 
                 string provider = string.Empty;
                 int flags = 0;
-                int[] cache = new int[CACHE_COUNT];
-                for (int c = 0; c < CACHE_COUNT; c++)
-                {
-                    cache[c] = -1;
-                }
+                int[] cache = (int[])m_AbsentCacheValues.Clone();
                 foreach (string entry in data)
                 {
                     if (entry.StartsWith("p:"))
@@ -440,7 +442,7 @@ namespace SatChannelListEditor
                     (int)channel.VideoType, channel.AudioChannel, channel.AC3Delay, channel.PCMDelay, channel.SubtitlePID };
                 for (int i = 0; i < CACHE_COUNT; i++)
                 {
-                    if (cache[i] != -1)
+                    if (cache[i] != m_AbsentCacheValues[i])
                     {
                         sb.AppendFormat(",c:{0:00}{1:x4}", i, cache[i]);
                     }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -34,12 +33,12 @@ namespace SatChannelListEditor
 
         #region Static members
         /// <summary>
-        /// Fields the model does not hold, kept from the last read so a write gives them back:
-        /// the satellite and provider flags by name, and the channel flag, video codec and audio
-        /// codec by "serviceid#transponderid". Records not read before are written with 0.
+        /// Channel fields the model does not hold (flag, video codec, audio codec), kept by
+        /// "serviceid#transponderid" from every read so a write gives them back: the receiver
+        /// picks its decoders from the codecs. Entries are not cleared on a read, so channels
+        /// imported from another list keep theirs and the open list does not lose its own.
+        /// Channels not read before are written with 0.
         /// </summary>
-        private static Dictionary<string, string> m_SatelliteFlags = new Dictionary<string, string>();
-        private static Dictionary<string, string> m_ProviderFlags = new Dictionary<string, string>();
         private static Dictionary<string, string> m_ChannelFields = new Dictionary<string, string>();
 
         /// <summary>
@@ -116,10 +115,6 @@ namespace SatChannelListEditor
         {
             ChannelList channelList = new ChannelList();
 
-            m_SatelliteFlags.Clear();
-            m_ProviderFlags.Clear();
-            m_ChannelFields.Clear();
-
             // The order matters: each file refers to records of the files read before it.
             ReadSatellites(strFolder, channelList);
             Dictionary<ulong, Transponder_Titan> transponders = ReadTransponders(strFolder, channelList);
@@ -134,7 +129,7 @@ namespace SatChannelListEditor
 
         /// <summary>
         /// name#flag#orbitalpos#fetype. Satellites are numbered from 1 in file order; index 0 is
-        /// kept free as in the satellite editor.
+        /// kept free as in the satellite editor. The flag is not kept; the writer writes 0.
         /// </summary>
         private static void ReadSatellites(string strFolder, ChannelList channelList)
         {
@@ -147,7 +142,6 @@ namespace SatChannelListEditor
 
                 Satellite_Titan satellite = new Satellite_Titan(channelList.Satellites.Count + 1, fields[0], iLongitude, (Satellite_Titan.FeType_Ti)iFeType);
                 channelList.Satellites.Add(satellite);
-                m_SatelliteFlags[fields[0]] = fields[1];
             }
         }
 
@@ -226,7 +220,7 @@ namespace SatChannelListEditor
         }
 
         /// <summary>
-        /// providerid#name#flag. Returns the names by id.
+        /// providerid#name#flag. Returns the names by id. The flag is not kept; the writer writes 0.
         /// </summary>
         private static Dictionary<string, string> ReadProviders(string strFolder)
         {
@@ -237,7 +231,6 @@ namespace SatChannelListEditor
                 foreach (string[] fields in ReadRecords(strFilePath, 3))
                 {
                     providers[fields[0]] = fields[1];
-                    m_ProviderFlags[fields[1]] = fields[2];
                 }
             }
             return providers;
@@ -521,12 +514,7 @@ namespace SatChannelListEditor
             StringBuilder sb = new StringBuilder();
             foreach (Satellite_Titan satellite in channelList.Satellites)
             {
-                string strFlag;
-                if (!m_SatelliteFlags.TryGetValue(satellite.Name, out strFlag))
-                {
-                    strFlag = "0";
-                }
-                AppendRecord(sb, satellite.Name, strFlag, satellite.Longitude, (int)satellite.FeType);
+                AppendRecord(sb, satellite.Name, 0, satellite.Longitude, (int)satellite.FeType);
             }
             WriteFile(Path.Combine(strFolder, FILE_SATELLITES), sb);
         }
@@ -578,12 +566,7 @@ namespace SatChannelListEditor
                 if (!providerIDs.ContainsKey(strProvider))
                 {
                     providerIDs.Add(strProvider, providerIDs.Count + 1);
-                    string strFlag;
-                    if (!m_ProviderFlags.TryGetValue(strProvider, out strFlag))
-                    {
-                        strFlag = "0";
-                    }
-                    AppendRecord(sbProviders, providerIDs[strProvider], strProvider, strFlag);
+                    AppendRecord(sbProviders, providerIDs[strProvider], strProvider, 0);
                 }
 
                 string strFields;

@@ -42,7 +42,7 @@ namespace SatChannelListEditor
             }
             using (FluentFTP.FtpClient client = Open())
             {
-                return client.DownloadFile(localFilename, ToFtpPath(sourceFilename), FtpLocalExists.Overwrite) == FtpStatus.Success;
+                return client.DownloadFile(localFilename, sourceFilename, FtpLocalExists.Overwrite) == FtpStatus.Success;
             }
         }
 
@@ -54,7 +54,7 @@ namespace SatChannelListEditor
         {
             using (FluentFTP.FtpClient client = Open())
             {
-                return client.UploadFile(localFilename, ToFtpPath(targetFilename), FtpRemoteExists.NoCheck) == FtpStatus.Success;
+                return client.UploadFile(localFilename, targetFilename, FtpRemoteExists.NoCheck) == FtpStatus.Success;
             }
         }
 
@@ -67,7 +67,7 @@ namespace SatChannelListEditor
             {
                 using (FluentFTP.FtpClient client = Open())
                 {
-                    client.DeleteFile(ToFtpPath(filename));
+                    client.DeleteFile(filename);
                 }
                 return true;
             }
@@ -81,7 +81,7 @@ namespace SatChannelListEditor
         {
             using (FluentFTP.FtpClient client = Open())
             {
-                return client.FileExists(ToFtpPath(filename));
+                return client.FileExists(filename);
             }
         }
 
@@ -92,7 +92,7 @@ namespace SatChannelListEditor
         {
             using (FluentFTP.FtpClient client = Open())
             {
-                return new List<string>(client.GetNameListing(ToFtpPath(directory)));
+                return new List<string>(client.GetNameListing(directory));
             }
         }
 
@@ -102,14 +102,6 @@ namespace SatChannelListEditor
             client.Config.EncryptionMode = FtpEncryptionMode.None;
             client.Connect();
             return client;
-        }
-
-        /// <summary>
-        /// Remote paths may be built with the Windows separator; the receiver needs '/'.
-        /// </summary>
-        private static string ToFtpPath(string path)
-        {
-            return path.Replace('\\', '/');
         }
         #endregion
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
@@ -170,7 +169,7 @@ namespace SatChannelListEditor
                     {
                         if (!remoteFile.IsDirectory && IsChannelListFile(remoteFile.Name))
                         {
-                            m_Configuration.PostMessage(String.Format(Properties.Resources.MessageFtpDeleteFile, m_Configuration.Enigma2_FtpRemoteFolder + remoteFile.Name), true);
+                            m_Configuration.PostMessage(String.Format(Properties.Resources.MessageFtpDeleteFile, Path.Combine(m_Configuration.Enigma2_FtpRemoteFolder, remoteFile.Name)), true);
                             client.DeleteFile(remoteFile.Name);
                         }
                     }
@@ -246,13 +245,13 @@ namespace SatChannelListEditor
         private void DownloadFile(FTPSClient client, string strRemoteFolder, string strFileName)
         {
             string strLocalPath = Path.Combine(m_Configuration.GetTmpFolder(), strFileName);
-            m_Configuration.PostMessage(String.Format(Properties.Resources.MessageFtpDownload, strRemoteFolder + strFileName, strLocalPath), true);
+            m_Configuration.PostMessage(String.Format(Properties.Resources.MessageFtpDownload, Path.Combine(strRemoteFolder, strFileName), strLocalPath), true);
             client.GetFile(strFileName, strLocalPath);
         }
 
         private void UploadFile(FTPSClient client, string strRemoteFolder, FileInfo fileInfo)
         {
-            m_Configuration.PostMessage(String.Format(Properties.Resources.MessageFtpUpload, fileInfo.FullName, strRemoteFolder + fileInfo.Name), true);
+            m_Configuration.PostMessage(String.Format(Properties.Resources.MessageFtpUpload, fileInfo.FullName, Path.Combine(strRemoteFolder, fileInfo.Name)), true);
             client.PutFile(fileInfo.FullName, fileInfo.Name);
         }
 

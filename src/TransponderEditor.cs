@@ -29,13 +29,13 @@ namespace SatChannelListEditor
 		private IContainer components;
 		private GroupBox m_TransponderGroupBox;
 		private Button m_CancelButton;
+		private ErrorProvider m_ErrorProvider;
 
 		#endregion
 
 		#region Protected data
 
 		protected Transponder m_Transponder;
-		protected ErrorProvider m_ErrorProvider;
 		protected ComboBox m_SatelliteComboBox;
 		protected ComboBox m_PolarizationComboBox;
 		protected TextBox m_FrequencyTextBox;
@@ -172,15 +172,6 @@ namespace SatChannelListEditor
 		}
 
 		/// <summary>
-		/// Checks the model's own inputs after all text boxes parsed and before the duplicate check;
-		/// a failing check marks its control and returns false.
-		/// </summary>
-		protected virtual bool ValidateModelInput()
-		{
-			return true;
-		}
-
-		/// <summary>
 		/// Builds the new transponder from the common values and the model's own inputs.
 		/// </summary>
 		protected virtual Transponder CreateTransponder(int iSatelliteIndex, int iFrequency, int iSymbolRate, int iTID, int iONID, char pol)
@@ -235,11 +226,6 @@ namespace SatChannelListEditor
 			int iONID, iTID, iSymbolRate, iFrequency;
 			if (!ParseTextBox(m_ONIDTextBox, out iONID) || !ParseTextBoxesAfterONID() || !ParseTextBox(m_TIDTextBox, out iTID) ||
 				!ParseTextBox(m_SymbolRateTextBox, out iSymbolRate) || !ParseTextBox(m_FrequencyTextBox, out iFrequency))
-			{
-				return false;
-			}
-
-			if (!ValidateModelInput())
 			{
 				return false;
 			}

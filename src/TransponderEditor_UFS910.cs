@@ -63,28 +63,12 @@ namespace SatChannelListEditor
 		}
 
 		/// <summary>
-		/// The raw carrier record stores frequency, symbol rate, TID and ONID in two bytes each, so
-		/// only 0 to 65535 fits.
+		/// The raw carrier record stores frequency, symbol rate, TID and ONID in two bytes each; the
+		/// raw writer throws on any value outside 0 to 65535.
 		/// </summary>
 		protected override bool IsValueAllowed(int iValue)
 		{
 			return iValue >= 0 && iValue <= 65535;
-		}
-
-		/// <summary>
-		/// The raw carrier record writes the FEC only for DVB-S2 and reads back only DVB-S2 rates,
-		/// so a rate of the other system than the chosen type would not survive a save.
-		/// </summary>
-		protected override bool ValidateModelInput()
-		{
-			FEC_UFS910.FECEnum fecEnum = ((FEC_UFS910)m_FECComboBox.SelectedItem).FEC_Enum;
-			bool bDVBS2 = (Transponder_UFS910.DVB_Type)m_DVBTypeComboBox.SelectedItem == Transponder_UFS910.DVB_Type.DVB_S2;
-			if (fecEnum != FEC_UFS910.FECEnum.FEC_UNDEFINED && FEC_UFS910.IsDVBS2(fecEnum) != bDVBS2)
-			{
-				m_ErrorProvider.SetError(m_FECComboBox, Resources.ErrorProviderValidValue);
-				return false;
-			}
-			return true;
 		}
 
 		protected override Transponder CreateTransponder(int iSatelliteIndex, int iFrequency, int iSymbolRate, int iTID, int iONID, char pol)

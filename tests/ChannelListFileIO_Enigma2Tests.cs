@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace SatChannelListEditor.Tests
@@ -118,6 +120,33 @@ namespace SatChannelListEditor.Tests
             Channel_Enigma2 radio = (Channel_Enigma2)Assert.Single(read.RadioChannels);
             Assert.Equal(0x65, radio.APID);
             Assert.True(radio.Skip);
+        }
+
+        // A service without delays in lamedb passes the channel editor's check and is written back
+        // without them.
+        [Fact]
+        public void ChannelReadFromLamedbIsEditedAndWrittenBack()
+        {
+            string service = "2b66:00c00000:0441:0001:1:0\nDas Erste\np:ARD,c:001392,c:010065\n";
+            File.WriteAllText(Path.Combine(m_Folder, "lamedb"), "eDVB services /4/\ntransponders\n00c00000:0441:0001\n"
+                + "\ts 11494000:22000000:1:2:192:2:0\n/\nend\nservices\n" + service + "end\n");
+            Configuration config = Config(Receiver.Enigma2_V4);
+            ChannelList list = config.ChannelList = ChannelListFileIO_Enigma2.ReadChannelList(m_Folder, config);
+            Channel_Enigma2 tv = (Channel_Enigma2)list.TVChannels[0];
+            ListView view = new ListView();
+            view.Items.Add(tv.ToListViewItem(list.TVFavorites));
+
+            using (ChannelEditor_Enigma2 editor = new ChannelEditor_Enigma2(tv, list, config, view.Items[0], view))
+            {
+                editor.Show();
+                BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((TextBox)editor.GetType().GetField("m_ChannelNameTextBox", field).GetValue(editor)).Text = "ARD";
+                ((Button)editor.GetType().GetField("m_OKButton", field).GetValue(editor)).PerformClick();
+            }
+
+            Assert.Equal("ARD", tv.Name);
+            ChannelListFileIO_Enigma2.WriteChannelList(list, m_Folder, config);
+            Assert.Contains(service.Replace("Das Erste", "ARD"), File.ReadAllText(Path.Combine(m_Folder, "lamedb")));
         }
     }
 }

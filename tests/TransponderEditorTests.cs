@@ -122,8 +122,6 @@ namespace SatChannelListEditor.Tests
             ChannelList list = ListWithSatellites();
             EnterAndConfirm(new TransponderEditor_UFS910(new Configuration(), list, new ListView()),
                 Values.Concat(new[] { "m_FrequencyTextBox", "65536" }).ToArray());
-            EnterAndConfirm(new TransponderEditor_UFS910(new Configuration(), list, new ListView()),
-                Values.Concat(new[] { "m_DVBTypeComboBox", "DVB_S", "m_FECComboBox", "QPSK 3/4" }).ToArray());
             Assert.Empty(list.Transponders);
         }
 

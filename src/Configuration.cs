@@ -431,7 +431,8 @@ namespace SatChannelListEditor
         #endregion
 
         #region UFS910 XML / fixed values
-        private IPAddress m_UFS910XML_IPAddress = IPAddress.Parse("192.168.1.100");
+        // The receiver's address is the user's to set; until then the settings point at this machine.
+        private IPAddress m_UFS910XML_IPAddress = IPAddress.Loopback;
         public IPAddress UFS910XML_IPAddress
         {
             get { return m_UFS910XML_IPAddress; }

@@ -68,7 +68,7 @@ namespace SatChannelListEditor
             m_OptionsToolStripMenuItem.Text = Properties.Resources.MainFormMainMenuOptions;
             m_SettingsToolStripMenuItem.Text = Properties.Resources.MainFormMainMenuSettings;
             m_LanguageToolStripMenuItem.Text = Properties.Resources.MainFormMainMenuLanguage;
-            m_ReceiverProfileToolStripMenuItem.Text = Properties.Resources.SwitchToolTip;
+            m_ReceiverProfileToolStripMenuItem.Text = Properties.Resources.ReceiverProfilesGroupBoxText;
 
             m_HelpToolStripMenuItem.Text = Properties.Resources.MainFormMainMenuHelp;
             m_AboutToolStripMenuItem.Text = Properties.Resources.MainFormMainMenuAbout;

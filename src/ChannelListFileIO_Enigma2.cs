@@ -36,10 +36,11 @@ namespace SatChannelListEditor
         private const int CACHE_COUNT = 10;
 
         /// <summary>
-        /// Value of an absent cache entry: -1 ("unknown"), but 0 for the two delays, which the
-        /// channel editor takes only when not negative; a new channel starts with them at 0 too.
+        /// Value of an absent cache entry: 0 for the PIDs and delays, as a new channel starts in the
+        /// channel editor, as the converters take a missing PID and as the UFS editors accept it;
+        /// -1 ("unknown") for video type and audio channel.
         /// </summary>
-        private static readonly int[] m_AbsentCacheValues = new int[] { -1, -1, -1, -1, -1, -1, -1, 0, 0, -1 };
+        private static readonly int[] m_AbsentCacheValues = new int[] { 0, 0, 0, 0, 0, -1, -1, 0, 0, 0 };
 
         /// <summary>
         /// Service flags in lamedb: 1 no SDT, 2 don't show (skip), 4 no PMT (use cached PIDs).
@@ -440,9 +441,10 @@ namespace SatChannelListEditor
                 sb.Append("p:" + channel.Provider);
                 int[] cache = new int[] { channel.VPID, channel.APID, channel.TPID, channel.PPID, channel.AC3PID,
                     (int)channel.VideoType, channel.AudioChannel, channel.AC3Delay, channel.PCMDelay, channel.SubtitlePID };
+                // Absent values are left out, and so is the -1 other lists give an unknown PID.
                 for (int i = 0; i < CACHE_COUNT; i++)
                 {
-                    if (cache[i] != m_AbsentCacheValues[i])
+                    if (cache[i] > m_AbsentCacheValues[i])
                     {
                         sb.AppendFormat(",c:{0:00}{1:x4}", i, cache[i]);
                     }

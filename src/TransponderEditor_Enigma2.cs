@@ -101,24 +101,25 @@ namespace SatChannelListEditor
 				m_FlagsTextBox.Enabled = true;
 			}
 
-			// System, modulation, roll-off and pilot get no default selection. A null SelectedItem
-			// means the optional value is left out, and validation and saving both rely on that.
+			// System, modulation, roll-off and pilot get no default selection, and Undefined is not
+			// offered. A null SelectedItem means the optional value is left out, and validation and
+			// saving both rely on that.
 			Array arrSystems = Enum.GetValues(Transponder_Enigma2.System_E2.DVB_S.GetType());
 			foreach (Transponder_Enigma2.System_E2 sys in arrSystems)
 			{
-				m_SystemComboBox.Items.Add(sys);
+				if (sys != Transponder_Enigma2.System_E2.Undefined) m_SystemComboBox.Items.Add(sys);
 			}
 
 			Array arrModulations = Enum.GetValues(Transponder_Enigma2.Modulation_E2.Auto.GetType());
 			foreach (Transponder_Enigma2.Modulation_E2 mod in arrModulations)
 			{
-				m_ModulationComboBox.Items.Add(mod);
+				if (mod != Transponder_Enigma2.Modulation_E2.Undefined) m_ModulationComboBox.Items.Add(mod);
 			}
 
 			Array arrRollOff = Enum.GetValues(Transponder_Enigma2.RollOff_E2.alpha_0_20.GetType());
 			foreach (Transponder_Enigma2.RollOff_E2 roll in arrRollOff)
 			{
-				m_RollOffComboBox.Items.Add(roll);
+				if (roll != Transponder_Enigma2.RollOff_E2.Undefined) m_RollOffComboBox.Items.Add(roll);
 			}
 
 			Array arrPilots = Enum.GetValues(Transponder_Enigma2.Pilot_E2.Off.GetType());

@@ -81,12 +81,12 @@ namespace SatChannelListEditor.Tests
             Assert.Equal("ARD", rtv.Provider);
             Assert.True(rtv.HD && rtv.Lock && rtv.NoSDT && !rtv.Skip && !rtv.NoPMT);
             Assert.Equal(0x1398, rtv.TPID);
-            Assert.Equal(-1, rtv.AC3PID);
+            Assert.Equal(0, rtv.AC3PID);
             Assert.Equal(Channel_Enigma2.VideoType_E2.MPEG4_H264, rtv.VideoType);
             Assert.Same(rtp1, rtv.ParentTransponder);
             Channel_Enigma2 rradio = (Channel_Enigma2)Assert.Single(read.RadioChannels);
             Assert.True(rradio.Skip && !rradio.Lock);
-            Assert.Equal(-1, rradio.VPID);
+            Assert.Equal(0, rradio.VPID);
             Assert.Equal("Favourites", read.TVFavorites[0].Name);
             Assert.Same(rtv, Assert.Single(read.TVFavorites[0].Channels));
             Assert.Same(rradio, Assert.Single(Assert.Single(read.RadioFavorites).Channels));
@@ -122,10 +122,10 @@ namespace SatChannelListEditor.Tests
             Assert.True(radio.Skip);
         }
 
-        // A service without delays in lamedb passes the channel editor's check and is written back
-        // without them.
+        // A service without delays and a transponder without optional values in lamedb pass their
+        // editors' checks, and the service is written back without the delays.
         [Fact]
-        public void ChannelReadFromLamedbIsEditedAndWrittenBack()
+        public void ChannelAndTransponderReadFromLamedbAreEditedAndWrittenBack()
         {
             string service = "2b66:00c00000:0441:0001:1:0\nDas Erste\np:ARD,c:001392,c:010065\n";
             File.WriteAllText(Path.Combine(m_Folder, "lamedb"), "eDVB services /4/\ntransponders\n00c00000:0441:0001\n"
@@ -145,8 +145,42 @@ namespace SatChannelListEditor.Tests
             }
 
             Assert.Equal("ARD", tv.Name);
+
+            // The DVB-S transponder has no optional values; its editor takes it as it is.
+            view.Items.Clear();
+            view.Items.Add(tv.ParentTransponder.ToListViewItem());
+            TransponderEditor_Enigma2 transponderEditor = new TransponderEditor_Enigma2(config, list,
+                (Transponder_Enigma2)tv.ParentTransponder, view.Items[0], view, new ListView(), new ListView());
+            transponderEditor.Show();
+            ((Button)transponderEditor.GetType().GetField("m_OKButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(transponderEditor)).PerformClick();
+            Assert.True(transponderEditor.IsDisposed);
+
             ChannelListFileIO_Enigma2.WriteChannelList(list, m_Folder, config);
             Assert.Contains(service.Replace("Das Erste", "ARD"), File.ReadAllText(Path.Combine(m_Folder, "lamedb")));
+        }
+
+        // A service with AC3 audio only, converted to UFS922, takes the AC3 PID as audio and
+        // passes that receiver's channel editor with its other PIDs absent.
+        [Fact]
+        public void ServiceWithoutPIDsPassesTheConvertedListsEditor()
+        {
+            File.WriteAllText(Path.Combine(m_Folder, "lamedb"), "eDVB services /4/\ntransponders\n00c00000:0441:0001\n"
+                + "\ts 11494000:22000000:1:2:192:2:0\n/\nend\nservices\n2b66:00c00000:0441:0001:1:0\nDas Erste\np:ARD,c:040066\nend\n");
+            Configuration config = Config(Receiver.UFS_922);
+            ChannelList list = config.ChannelList = ConvertChannelList.ConvertEnigma2ToUFS922(ChannelListFileIO_Enigma2.ReadChannelList(m_Folder, config));
+            Channel tv = list.TVChannels[0];
+            Assert.Equal(0x66, tv.APID);
+            ListView view = new ListView();
+            view.Items.Add(tv.ToListViewItem(list.TVFavorites));
+
+            using (ChannelEditor_UFS922 editor = new ChannelEditor_UFS922((Channel_UFS922)tv, list, config, view.Items[0], view))
+            {
+                editor.Show();
+                BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((TextBox)typeof(ChannelEditor_UFS922).GetField("m_ChannelNameTextBox", field).GetValue(editor)).Text = "ARD";
+                ((Button)typeof(ChannelEditor_UFS922).GetField("m_OKButton", field).GetValue(editor)).PerformClick();
+            }
+            Assert.Equal("ARD", tv.Name);
         }
     }
 }

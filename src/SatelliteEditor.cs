@@ -292,7 +292,7 @@ namespace SatChannelListEditor
                 //
                 // Create the new satellite and add it to the channel list
                 //
-                Satellite satellite = new Satellite(iIndex, strName, iLongitude, strBand);
+                Satellite satellite = CreateSatellite(iIndex, strName, iLongitude, strBand);
 
                 m_ChannelList.Satellites.Add(satellite);
 
@@ -312,6 +312,14 @@ namespace SatChannelListEditor
                 listViewItem.Selected = true;
                 listViewItem.EnsureVisible();
             }
+        }
+
+        /// <summary>
+        /// Creates a new satellite; receivers with their own satellite type override this.
+        /// </summary>
+        protected virtual Satellite CreateSatellite(int iIndex, string strName, int iLongitude, string strBand)
+        {
+            return new Satellite(iIndex, strName, iLongitude, strBand);
         }
 
         /// <summary>

@@ -4,9 +4,9 @@ namespace SatChannelListEditor
 {
     /// <summary>
     /// This form enables the user to create or change a satellite of the NeutrinoHD receiver
-    /// (name and position; Diseqc and Uncommitted are kept as they are).
+    /// (Diseqc and Uncommitted are kept as they are).
     /// </summary>
-    public class SatelliteEditor_NeutrinoHD : SatelliteEditorBase
+    public class SatelliteEditor_NeutrinoHD : SatelliteEditor
     {
         #region Constructors
 
@@ -16,7 +16,7 @@ namespace SatChannelListEditor
         /// <param name="channelList">The channel list object.</param>
         /// <param name="satellitesListView">The ListView instance.</param>
         public SatelliteEditor_NeutrinoHD(ChannelList channelList, ListView satellitesListView)
-            : base(channelList, satellitesListView, false)
+            : base(channelList, satellitesListView)
         {
         }
 
@@ -25,9 +25,8 @@ namespace SatChannelListEditor
         /// </summary>
         public SatelliteEditor_NeutrinoHD(ChannelList channelList, Satellite_NeutrinoHD satellite, ListViewItem satelliteItem,
             ListView satellitesListView, ListView transpondersListView, ListView tvListView, ListView radioListView)
-            : this(channelList, satellitesListView)
+            : base(channelList, satellite, satelliteItem, satellitesListView, transpondersListView, tvListView, radioListView)
         {
-            InitExistingSatellite(satellite, satelliteItem, transpondersListView, tvListView, radioListView);
         }
         #endregion
 

@@ -6,7 +6,7 @@ namespace SatChannelListEditor
     /// This form enables the user to create or change a satellite of the UFS922 receiver
     /// (name, position and band).
     /// </summary>
-    public class SatelliteEditor_UFS922 : SatelliteEditorBase
+    public class SatelliteEditor_UFS922 : SatelliteEditor
     {
         #region Constructors
 
@@ -16,7 +16,7 @@ namespace SatChannelListEditor
         /// <param name="channelList">The channel list object.</param>
         /// <param name="satellitesListView">The ListView instance.</param>
         public SatelliteEditor_UFS922(ChannelList channelList, ListView satellitesListView)
-            : base(channelList, satellitesListView, true)
+            : base(channelList, satellitesListView)
         {
         }
 
@@ -25,9 +25,8 @@ namespace SatChannelListEditor
         /// </summary>
         public SatelliteEditor_UFS922(ChannelList channelList, Satellite_UFS922 satellite, ListViewItem satelliteItem,
             ListView satellitesListView, ListView transpondersListView, ListView tvListView, ListView radioListView)
-            : this(channelList, satellitesListView)
+            : base(channelList, satellite, satelliteItem, satellitesListView, transpondersListView, tvListView, radioListView)
         {
-            InitExistingSatellite(satellite, satelliteItem, transpondersListView, tvListView, radioListView);
         }
         #endregion
 

@@ -736,6 +736,8 @@ namespace SatChannelListEditor
                 zapitElement.AppendChild(satelliteElement);
                 satelliteElement.SetAttribute(SERVICESXML_ATTRIBUTE_NAME, satellite.Name);
                 satelliteElement.SetAttribute(SERVICESXML_ATTRIBUTE_POSITION, satellite.Longitude.ToString());
+                satelliteElement.SetAttribute(SERVICESXML_ATTRIBUTE_DISEQC, satellite.Diseqc.ToString());
+                satelliteElement.SetAttribute(SERVICESXML_ATTRIBUTE_UNCOMMITTED, satellite.Uncommitted.ToString());
 
                 foreach (Transponder_NeutrinoHD transponder in channelList.Transponders)
                 {

@@ -64,6 +64,7 @@ namespace SatChannelListEditor
             if (File.Exists(strFilePath))
             {
                 ChannelList channelList = new ChannelList();
+                Satellite.SatelliteConfigUFS822.Clear();
 
                 string strFileContent = string.Empty;
                 using (StreamReader lst = new StreamReader(strFilePath, Encoding.GetEncoding(1252)))
@@ -261,8 +262,8 @@ namespace SatChannelListEditor
                     ++i;
                     strLine = lines[i];
                     // Config lines, headers included, are kept verbatim and written back
-                    // unchanged. This only ever appends to the static list, so the lines of every
-                    // file read are added to it.
+                    // unchanged. ReadChannelList empties the static list first, so it holds only
+                    // the lines of the last file read.
                     while (strLine.IndexOf(EndSatelliteConfig) == -1)
                     {
                         Satellite.SatelliteConfigUFS822.Add(strLine);

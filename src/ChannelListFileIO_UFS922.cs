@@ -52,6 +52,7 @@ namespace SatChannelListEditor
             xmlDoc.Load(strFilePath);
 
             ChannelList result = new ChannelList();
+            Satellite_UFS922.SatelliteConfigUFS922.Clear();
 
             foreach (XmlNode node1 in xmlDoc.ChildNodes)
             {

@@ -121,6 +121,7 @@ namespace SatChannelListEditor
 
 		private void InitControlsEnabledState()
 		{
+			m_TreeViewExportPiconsToolStripMenuItem.Enabled = m_Configuration.SupportsPicons;
 		}
 
 		public void InitImageList()

@@ -70,8 +70,7 @@ namespace SatChannelListEditor
                 return;
             }
 
-            // This item is only ever disabled here and never enabled again, so its enabled state
-            // has to be set somewhere else.
+            // InitControlsEnabledState sets this item again on every change of receiver.
             if (!m_Configuration.SupportsPicons)
                 m_TreeViewExportPiconsToolStripMenuItem.Enabled = false;
 

@@ -529,10 +529,12 @@ namespace SatChannelListEditor
 
         /// <summary>
         /// Puts the rows of the radio list, when its tab is shown, or else of the TV list into the
-        /// print document, in display order.
+        /// print document, in display order. The print controller is reset each time, because Mono's
+        /// preview and print dialogs leave theirs on the document.
         /// </summary>
         internal TextPrintDocument PreparePrintDocument()
         {
+            m_PrintDocument.PrintController = new System.Drawing.Printing.StandardPrintController();
             ListView listView = m_MainControl.GetCurrentListView();
             if (listView != m_MainControl.ListViewRadio)
                 listView = m_MainControl.ListViewTV;

@@ -103,15 +103,15 @@ namespace SatChannelListEditor
                             0,
                             30000);
 
-                    // Errors are swallowed here; the GetCurrentDirectory prefix check below
-                    // decides whether the folder was reached.
+                    // Errors are swallowed here; the comparison with GetCurrentDirectory below
+                    // decides whether the folder was reached (a trailing slash does not count).
                     try { ftpClient.SetCurrentDirectory(m_Configuration.Titan_FtpRemoteFolder); }
                     catch {}
                     string strCurrentFtpFolder = ftpClient.GetCurrentDirectory();
-                    // Doubled slashes from the server are collapsed before the prefix test, so
+                    // Doubled slashes from the server are collapsed before the comparison, so
                     // "//var/etc/titan" compares as "/var/etc/titan".
                     strCurrentFtpFolder = strCurrentFtpFolder.Replace("//", "/");
-                    if (!m_Configuration.Titan_FtpRemoteFolder.StartsWith(strCurrentFtpFolder))
+                    if (strCurrentFtpFolder.TrimEnd('/') != m_Configuration.Titan_FtpRemoteFolder.TrimEnd('/'))
                     {
                         m_Configuration.PostMessage(string.Format(Properties.Resources.MessageFtpChangeDirectoryFailed, m_Configuration.Titan_FtpRemoteFolder), true);
                         return false;
@@ -212,7 +212,7 @@ namespace SatChannelListEditor
                     catch {}
                     string strCurrentFtpFolder = ftpClient.GetCurrentDirectory();
                     strCurrentFtpFolder = strCurrentFtpFolder.Replace("//", "/");
-                    if (!m_Configuration.Titan_FtpRemoteFolder.StartsWith(strCurrentFtpFolder))
+                    if (strCurrentFtpFolder.TrimEnd('/') != m_Configuration.Titan_FtpRemoteFolder.TrimEnd('/'))
                     {
                         m_Configuration.PostMessage(string.Format(Properties.Resources.MessageFtpChangeDirectoryFailed, m_Configuration.Titan_FtpRemoteFolder), true);
                         return false;

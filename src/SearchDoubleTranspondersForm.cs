@@ -112,7 +112,7 @@ namespace SatChannelListEditor
         {
             // All criteria are checked and the tolerance is 0 at first: exact doubles
             this.m_SameFrequencyCheckBox = new CheckBox { Location = new Point(16, 22), Size = new Size(240, 20), TabIndex = 0, Checked = true };
-            this.m_MaxToleranceLabel = new Label { Location = new Point(34, 47), Size = new Size(140, 13), TabIndex = 1 };
+            this.m_MaxToleranceLabel = new Label { Location = new Point(34, 47), AutoSize = true, TabIndex = 1 };
             this.m_MaxToleranceNumericUpDown = new NumericUpDown { Location = new Point(180, 45), Size = new Size(76, 20), TabIndex = 2, Maximum = 100000 };
             this.m_SameSRCheckBox = new CheckBox { Location = new Point(16, 72), Size = new Size(240, 20), TabIndex = 3, Checked = true };
             this.m_SamePolarizationCheckBox = new CheckBox { Location = new Point(16, 97), Size = new Size(240, 20), TabIndex = 4, Checked = true };

@@ -76,13 +76,19 @@ namespace SatChannelListEditor.Tests
                 "@END CHANNEL", "",
                 "@TV FAVORITE", "Fav", "1", "@END FAVORITE", "",
                 "@RADIO FAVORITE", "RFav", "1", "@END FAVORITE", "",
+                "@SATELLITE CONFIG", "1     1     1     0     0     1", "@END SATELLITE CONFIG", "",
                 "@END FILE", ""), Encoding.GetEncoding(1252));
 
             ChannelList first = ChannelListFileIO_UFS821.ReadChannelList(path);
             ChannelListFileIO_UFS821.WriteChannelList(first, path);
+            string written = File.ReadAllText(path);
             ChannelList second = ChannelListFileIO_UFS821.ReadChannelList(path);
+            ChannelListFileIO_UFS821.WriteChannelList(second, path);
 
             AssertSame(first, second, "C|Radio|Radio One|Prov|2|1025|1|0|178|True|True|11494|Astra\nF|TV|Fav|TV One\nF|Radio|RFav|Radio One");
+            // The satellite configuration is written back once, however often the list is read.
+            Assert.Contains("1     1     1     0     0     1", written);
+            Assert.Equal(written, File.ReadAllText(path));
         }
 
         [Fact]
@@ -92,7 +98,7 @@ namespace SatChannelListEditor.Tests
             string carrier = "<Carrier><Longitude>192</Longitude><Band>1</Band><Frequency>11494</Frequency><SymbolRate>22000</SymbolRate><Pol>H</Pol><FEC>Auto</FEC></Carrier>";
             File.WriteAllText(path, "<Servicelist><Satellitelist><Satellite><SatName>Astra</SatName><Longitude>192</Longitude><Band>1</Band>"
                 + "<Transponder><Frequency>11494</Frequency><SymbolRate>22000</SymbolRate><Onid>1</Onid><Tsid>1025</Tsid><Nid>1</Nid><Pol>H</Pol><FEC>Auto</FEC></Transponder>"
-                + "</Satellite></Satellitelist>"
+                + "</Satellite><Configuration><Lnb>1</Lnb></Configuration></Satellitelist>"
                 + "<Service><ChannelNo>1</ChannelNo><Name>TV One</Name><Sid>1</Sid><Tsid>1025</Tsid><Onid>1</Onid>" + carrier
                 + "<Vpid>161</Vpid><Apid>162</Apid><PCRpid>161</PCRpid><Scrambled>false</Scrambled><Skipped>false</Skipped><Locked>true</Locked><ServiceType>TV</ServiceType></Service>"
                 + "<Service><ChannelNo>1</ChannelNo><Name>Radio One</Name><Sid>2</Sid><Tsid>1025</Tsid><Onid>1</Onid>" + carrier
@@ -102,7 +108,12 @@ namespace SatChannelListEditor.Tests
 
             ChannelList first = ChannelListFileIO_UFS922.ReadChannelList(path);
             ChannelListFileIO_UFS922.WriteChannelList(first, path);
+            string written = File.ReadAllText(path);
             ChannelList second = ChannelListFileIO_UFS922.ReadChannelList(path);
+            ChannelListFileIO_UFS922.WriteChannelList(second, path);
+
+            Assert.Contains("<Configuration>", written);
+            Assert.Equal(written, File.ReadAllText(path));
 
             AssertSame(first, second, "C|TV|TV One||1|1025|1|161|162|True|False|11494|Astra\n");
             Assert.Contains("F|TV|Fav|TV One\n", Dump(second));
@@ -113,7 +124,7 @@ namespace SatChannelListEditor.Tests
         public void NeutrinoHDListIsReadWrittenAndReadBack()
         {
             string service = "<S i=\"0001\" n=\"TV One\" t=\"0401\" on=\"0001\" frq=\"11494\"/>";
-            File.WriteAllText(Path.Combine(m_Folder, "services.xml"), "<zapit api=\"3\"><sat name=\"Astra\" position=\"192\">"
+            File.WriteAllText(Path.Combine(m_Folder, "services.xml"), "<zapit api=\"3\"><sat name=\"Astra\" position=\"192\" diseqc=\"1\" uncommited=\"2\">"
                 + "<TS id=\"0401\" on=\"0001\" frq=\"11494000\" inv=\"2\" sr=\"22000000\" fec=\"3\" pol=\"0\">"
                 + "<S i=\"0001\" n=\"TV One\" v=\"a1\" a=\"a2\" p=\"a1\" vt=\"0\" t=\"1\" s=\"1\"/><S i=\"0002\" n=\"Radio One\" a=\"b2\" t=\"2\" s=\"0\"/>"
                 + "</TS></sat></zapit>");
@@ -130,6 +141,9 @@ namespace SatChannelListEditor.Tests
             ChannelList second = ChannelListFileIO_NeutrinoHD.ReadChannelList(m_Folder, config);
 
             AssertSame(first, second, "C|TV|TV One|Prov|1|1025|1|161|162|False|False|11494000|Astra\nC|Radio|Radio One||2|1025|1|0|178|");
+            Satellite_NeutrinoHD satellite = (Satellite_NeutrinoHD)second.Satellites[0];
+            Assert.Equal(1, satellite.Diseqc);
+            Assert.Equal(2, satellite.Uncommitted);
             Assert.Contains("F|TV|Fav|TV One\n", Dump(second));
         }
 

@@ -187,6 +187,39 @@ namespace SatChannelListEditor.Tests
 
             Assert.Same(Radio.Items[0], doc.ObjectsToPrint.Single());
             Assert.Equal(1, CountPages(doc));
+
+            // Mono's preview leaves its controller on the document; the next command starts afresh.
+            doc.PrintController = new PreviewPrintController();
+            Assert.IsType<StandardPrintController>(m_Form.PreparePrintDocument().PrintController);
+        }
+
+        [Fact]
+        public void GermanRelabelsTheMenuAndEnglishBringsItBack()
+        {
+            try
+            {
+                m_Config.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                m_Config.OnLanguageSettingChanged(EventArgs.Empty);
+                Assert.Equal("&Datei", m_Form.MainMenuStrip.Items[0].Text);
+            }
+            finally
+            {
+                m_Config.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                m_Config.OnLanguageSettingChanged(EventArgs.Empty);
+            }
+            Assert.Equal("&File", m_Form.MainMenuStrip.Items[0].Text);
+        }
+
+        [Fact]
+        public void ExportPiconsIsEnabledOnlyForTitan()
+        {
+            ToolStripItem export = ((TreeView)m_Config.MainControl.Controls.Find("m_TreeView", true)[0]).ContextMenuStrip.Items["m_TreeViewExportPiconsToolStripMenuItem"];
+            m_Config.CurrentReceiver = Receiver.Enigma2_V4;
+            Assert.False(export.Enabled);
+            m_Config.CurrentReceiver = Receiver.Titan;
+            Assert.True(export.Enabled);
+            m_Config.CurrentReceiver = Receiver.Enigma2_V4;
+            Assert.False(export.Enabled);
         }
 
         [Fact]
@@ -208,12 +241,7 @@ namespace SatChannelListEditor.Tests
         public void UploadAndDownloadForEachReceiver(string chain)
         {
             OpenAs(chain);
-            m_Config.UFS910RAW_FtpHostname = "127.0.0.1:" + m_Receiver.FtpPort;
-            m_Config.UFS910RAW_FtpUsername = "root";
-            m_Config.UFS910RAW_FtpPassword = m_Config.UFS922_FtpPassword = "kathrein";
-            m_Config.Enigma2_FtpHostname = m_Config.UFS922_FtpHostname = m_Config.Titan_FtpHostname = m_Config.NeutrinoHD_FtpHostname = "127.0.0.1";
-            m_Config.Enigma2_FtpPort = m_Config.UFS922_FtpPort = m_Config.Titan_FtpPort = m_Config.NeutrinoHD_FtpPort = m_Receiver.FtpPort;
-            m_Config.Enigma2_TelnetPort = m_Config.Titan_TelnetPort = m_Config.NeutrinoHD_TelnetPort = m_Receiver.TelnetPort;
+            PointAtStandIn();
 
             Assert.True(m_Form.UploadChannelList());
             foreach (string file in Directory.GetFiles(m_Config.GetTmpFolder()))
@@ -222,6 +250,37 @@ namespace SatChannelListEditor.Tests
 
             Assert.Equal("Das Erste", m_Config.ChannelList.TVChannels.Single().Name);
             Assert.Equal(1, Radio.Items.Count);
+        }
+
+        [Fact]
+        public void TitanTransferRefusesAFolderThatIsNotReached()
+        {
+            OpenAs("Enigma2_V4 Titan");
+            PointAtStandIn();
+            File.WriteAllText(m_Receiver.Log, "");
+            m_Config.Titan_FtpRemoteFolder = "/mnt/setings/";
+
+            Assert.False(m_Form.UploadChannelList());
+            Assert.False(m_Form.DownloadChannelList());
+            Assert.Empty(Directory.GetFiles(m_Receiver.Root));
+            Assert.Equal("", File.ReadAllText(m_Receiver.Log));
+            string failed = string.Format(Properties.Resources.MessageFtpChangeDirectoryFailed, "/mnt/setings/");
+            Assert.Contains(m_Config.MainControl.GetCurrentListView().Items.Cast<ListViewItem>(), item => item.SubItems[1].Text == failed);
+
+            Directory.CreateDirectory(m_Receiver.Root + "/var/etc/titan");
+            m_Config.Titan_FtpRemoteFolder = "/var/etc/titan";
+            Assert.True(m_Form.UploadChannelList());
+            Assert.True(File.Exists(m_Receiver.Root + "/var/etc/titan/channel"));
+        }
+
+        void PointAtStandIn()
+        {
+            m_Config.UFS910RAW_FtpHostname = "127.0.0.1:" + m_Receiver.FtpPort;
+            m_Config.UFS910RAW_FtpUsername = "root";
+            m_Config.UFS910RAW_FtpPassword = m_Config.UFS922_FtpPassword = "kathrein";
+            m_Config.Enigma2_FtpHostname = m_Config.UFS922_FtpHostname = m_Config.Titan_FtpHostname = m_Config.NeutrinoHD_FtpHostname = "127.0.0.1";
+            m_Config.Enigma2_FtpPort = m_Config.UFS922_FtpPort = m_Config.Titan_FtpPort = m_Config.NeutrinoHD_FtpPort = m_Receiver.FtpPort;
+            m_Config.Enigma2_TelnetPort = m_Config.Titan_TelnetPort = m_Config.NeutrinoHD_TelnetPort = m_Receiver.TelnetPort;
         }
     }
 }

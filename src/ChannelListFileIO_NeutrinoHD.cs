@@ -641,13 +641,9 @@ namespace SatChannelListEditor
                                     {
                                         string strValues = frequencyNode.Value;
                                         int.TryParse(strValues, out frequency);
-                                        // Unlike the favourites reader, this scales the file value
-                                        // up instead of scaling the channel value down. 10817
-                                        // becomes 10817000, and a channel matches only if its
-                                        // frequency is an exact multiple of 1000 (10817500 would
-                                        // not match). A missing frq attribute stays 0 and is not
-                                        // scaled.
-                                        frequency = frequency * 1000;
+                                        // Like the favourites reader, the channel's frequency is
+                                        // divided by 1000 for the comparison, so 10817500 matches
+                                        // frq="10817".
                                     }
 
                                     foreach (Channel_NeutrinoHD channel in channelList.TVChannels)
@@ -656,7 +652,7 @@ namespace SatChannelListEditor
                                             && channel.Name == name
                                             && channel.TID == tid
                                             && channel.ONID == onid
-                                            && channel.Frequency == frequency)
+                                            && (channel.Frequency / 1000) == frequency)
                                         {
                                             // If a channel appears in several provider bouquets,
                                             // the last one read sets the provider.
@@ -670,7 +666,7 @@ namespace SatChannelListEditor
                                             && channel.Name == name
                                             && channel.TID == tid
                                             && channel.ONID == onid
-                                            && channel.Frequency == frequency)
+                                            && (channel.Frequency / 1000) == frequency)
                                         {
                                             channel.Provider = bouquetName;
                                         }

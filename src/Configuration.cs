@@ -779,12 +779,12 @@ namespace SatChannelListEditor
         /// TV, MPEG-2 HD, NVOD reference, AVC SD and AVC HD. TV comes first, so new channels
         /// default to it.
         /// </summary>
-        private static readonly int[] DefaultTVServiceTypes = new int[] { 1, 4, 17, 22, 25 };
+        internal static readonly int[] DefaultTVServiceTypes = new int[] { 1, 4, 17, 22, 25 };
 
         /// <summary>
         /// Radio and advanced codec radio.
         /// </summary>
-        private static readonly int[] DefaultRadioServiceTypes = new int[] { 2, 10 };
+        internal static readonly int[] DefaultRadioServiceTypes = new int[] { 2, 10 };
 
         public void SetEnigma2DefaultTVServiceTypes()
         {

@@ -191,9 +191,8 @@ namespace SatChannelListEditor
                         if (!transponderList.Contains((Transponder_Titan)cc.ParentTransponder))
                         {
                             transponderList.Add((Transponder_Titan)cc.ParentTransponder);
-                            // The channel type comes from the current tab, not from fav.Type, so
-                            // the tab and the favorite are expected to agree.
-                            AddChannelToFavorite(m_Configuration.CurrentChannelType, node, cc);
+                            // The channel type comes from the favorite, whichever tab is shown.
+                            AddChannelToFavorite(fav.Type, node, cc);
                         }
                     }
                 }

@@ -6,7 +6,8 @@ namespace SatChannelListEditor
 {
 	public partial class MoveToDialog : Form
 	{
-		private int m_iIndex;
+		// -1 until a valid OK, so a dialog closed in any other way moves nothing.
+		private int m_iIndex = -1;
 		private int m_iMaxValue;
 				
 		public int NewChannelIndex { get { return m_iIndex; } } 

@@ -146,14 +146,14 @@ namespace SatChannelListEditor
                     }
 
                     // Picons come from a separate remote folder, so the client changes directory
-                    // again, and the same prefix check applies.
+                    // again; as above, the folder reached must be the one configured.
                     if (m_Configuration.Titan_PiconUploadDownload)
                     {
                         try { ftpClient.SetCurrentDirectory(m_Configuration.Titan_PiconRemoteFolder); }
                         catch { }
                         strCurrentFtpFolder = ftpClient.GetCurrentDirectory();
                         strCurrentFtpFolder = strCurrentFtpFolder.Replace("//", "/");
-                        if (!m_Configuration.Titan_PiconRemoteFolder.StartsWith(strCurrentFtpFolder))
+                        if (strCurrentFtpFolder.TrimEnd('/') != m_Configuration.Titan_PiconRemoteFolder.TrimEnd('/'))
                         {
                             m_Configuration.PostMessage(string.Format(Properties.Resources.MessageFtpChangeDirectoryFailed, m_Configuration.Titan_PiconRemoteFolder), true);
                             return false;
@@ -307,7 +307,7 @@ namespace SatChannelListEditor
                         catch { }
                         strCurrentFtpFolder = ftpClient.GetCurrentDirectory();
                         strCurrentFtpFolder = strCurrentFtpFolder.Replace("//", "/");
-                        if (!m_Configuration.Titan_PiconRemoteFolder.StartsWith(strCurrentFtpFolder))
+                        if (strCurrentFtpFolder.TrimEnd('/') != m_Configuration.Titan_PiconRemoteFolder.TrimEnd('/'))
                         {
                             // When the picon folder cannot be entered, each path segment is
                             // created from the root; false stops the whole upload.
@@ -518,9 +518,8 @@ namespace SatChannelListEditor
                     // HAVE WE REACHED THE DESIRED DIRECTORY?
                     strCurrentFtpFolder = client.GetCurrentDirectory();
                     strCurrentFtpFolder = strCurrentFtpFolder.Replace("//", "/");
-                    // This check is the reverse of the one above: it passes when the current
-                    // folder is a prefix of the expected path. For "/" that is always true.
-                    if (!strTrailingDirectoryPath.StartsWith(strCurrentFtpFolder))
+                    // The folder reached must now be the path built so far.
+                    if (strCurrentFtpFolder.TrimEnd('/') != strTrailingDirectoryPath)
                     {
                         m_Configuration.PostMessage(string.Format(Properties.Resources.MessageFtpChangeDirectoryFailed, strTrailingDirectoryPath), true);
                         return false;

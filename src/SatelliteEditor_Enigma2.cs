@@ -346,12 +346,12 @@ namespace SatChannelListEditor
 		/// </summary>
 		private void AddNewSatellite()
 		{
-			// find the first free index, because iIndex has to be between 1-99
+			// find the first free index; the Enigma2 files do not store it
 			int iIndex = -1;
 			// Indexes are tried from 1 upward and the lowest unused one is taken. Example: with
-			// indexes 1, 2 and 4 in use, 3 is chosen. If 1 to 99 are all taken, iIndex stays -1
-			// and no satellite is created.
-			for (int i = 1; i < 100; i++)
+			// indexes 1, 2 and 4 in use, 3 is chosen. One past the count of satellites read is
+			// always among the tries, so a free index is found.
+			for (int i = 1; i <= m_ChannelList.Satellites.Count + 1; i++)
 			{
 				bool bIndexFound = false;
 				foreach (Satellite satellite in m_ChannelList.Satellites)
@@ -628,8 +628,7 @@ namespace SatChannelListEditor
 				ChangeExistingSatellite();
 			}
 
-			// The dialog closes after either path, even when AddNewSatellite found no free index
-			// and added nothing.
+			// The dialog closes after either path.
 			Close();
 		}
 

@@ -1022,20 +1022,17 @@ namespace SatChannelListEditor
         }
 
         /// <summary>
-        /// This writes the defaults straight into the live configuration, before OK. They stay set
-        /// even if the dialog is later cancelled, because the configuration object is shared.
+        /// This only fills the boxes with the defaults; SaveSettings takes them into the
+        /// configuration on OK, like every other setting of the dialog.
         /// </summary>
         private void m_Enigma2_ServiceTypesDefaultButton_Click(object sender, EventArgs e)
         {
-            m_Configuration.SetEnigma2DefaultTVServiceTypes();
-            m_Configuration.SetEnigma2DefaultRadioServiceTypes();
-
             // Both boxes are cleared first, because the loops below build the list by appending to
             // any existing text.
             m_Enigma2_TVServiceTypesTextBox.Text = string.Empty;
             m_Enigma2_RadioServiceTypesTextBox.Text = string.Empty;
 
-            foreach (int item in m_Configuration.Enigma2_TVServiceTypes)
+            foreach (int item in Configuration.DefaultTVServiceTypes)
             {
                 if (m_Enigma2_TVServiceTypesTextBox.Text == string.Empty)
                 {
@@ -1047,7 +1044,7 @@ namespace SatChannelListEditor
                 }
             }
 
-            foreach (int item in m_Configuration.Enigma2_RadioServiceTypes)
+            foreach (int item in Configuration.DefaultRadioServiceTypes)
             {
                 if (m_Enigma2_RadioServiceTypesTextBox.Text == string.Empty)
                 {
@@ -1143,18 +1140,14 @@ namespace SatChannelListEditor
         }
 
         /// <summary>
-        /// Like the Enigma2 defaults, this changes the live configuration at once, whatever button
-        /// closes the dialog.
+        /// Like the Enigma2 defaults, this only fills the boxes; OK saves them.
         /// </summary>
         private void m_NeutrinoHD_ServiceTypesDefaultButton_Click(object sender, EventArgs e)
         {
-            m_Configuration.SetNeutrinoHDDefaultTVServiceTypes();
-            m_Configuration.SetNeutrinoHDDefaultRadioServiceTypes();
-
             m_NeutrinoHD_TVServiceTypesTextBox.Text = string.Empty;
             m_NeutrinoHD_RadioServiceTypesTextBox.Text = string.Empty;
 
-            foreach (int item in m_Configuration.NeutrinoHD_TVServiceTypes)
+            foreach (int item in Configuration.DefaultTVServiceTypes)
             {
                 if (m_NeutrinoHD_TVServiceTypesTextBox.Text == string.Empty)
                 {
@@ -1166,7 +1159,7 @@ namespace SatChannelListEditor
                 }
             }
 
-            foreach (int item in m_Configuration.NeutrinoHD_RadioServiceTypes)
+            foreach (int item in Configuration.DefaultRadioServiceTypes)
             {
                 if (m_NeutrinoHD_RadioServiceTypesTextBox.Text == string.Empty)
                 {

@@ -45,7 +45,7 @@ namespace SatChannelListEditor
             m_PrintFont = new Font(m_Configuration.PrintFont, m_Configuration.PrintFontSize);
             m_iPrintColumns = m_Configuration.PrintColumns;
             base.OnBeginPrint(e);
-            if (PrinterSettings.FromPage != 0)
+            if (PrinterSettings.PrintRange == PrintRange.SomePages && PrinterSettings.FromPage != 0)
             {
                 m_ObjectsPrinted = 0;
                 // -1 defers the start item until the first page is printed.
@@ -76,8 +76,8 @@ namespace SatChannelListEditor
             float yLineHeight = m_PrintFont.GetHeight(g);
             int iLinesPerPage = (int)(e.MarginBounds.Height / yLineHeight);
 
-            // -1 is set by OnBeginPrint when a start page was chosen; the skip is done here
-            // because lines per page needs the page's Graphics and margins.
+            // -1 is set by OnBeginPrint when a page range with a start page was chosen; the
+            // skip is done here because lines per page needs the page's Graphics and margins.
             if (m_iCurrentPage == -1)
             {
                 m_iCurrentPage = PrinterSettings.FromPage;
@@ -116,17 +116,18 @@ namespace SatChannelListEditor
                 }
             }
 
-            // The total is integer division plus one, e.g. 250 items at 100 per page gives 3; an
-            // exact multiple such as 200 also gives 3.
-            string strPageCount = m_iCurrentPage.ToString() + " / " + (m_ObjectsToPrint.Count / (iLinesPerPage * m_iPrintColumns) + 1).ToString();
+            // The total is rounded up, e.g. 250 items at 100 per page gives 3 and 200 gives 2; an
+            // empty list still prints one page.
+            int iObjectsPerPage = iLinesPerPage * m_iPrintColumns;
+            string strPageCount = m_iCurrentPage.ToString() + " / " + System.Math.Max(1, (m_ObjectsToPrint.Count + iObjectsPerPage - 1) / iObjectsPerPage).ToString();
             StringFormat sFormat = new StringFormat();
             sFormat.Alignment = StringAlignment.Center;
             sFormat.LineAlignment = StringAlignment.Center;
             g.DrawString(strPageCount, m_PrintFont, Brushes.Black, xLeftMargin + xLineWidth / 2, yTopMargin + (iLinesPerPage + 2) * yLineHeight, sFormat);
 
-            // A ToPage of 0 means no end page was set, so printing runs until the items are used
-            // up.
-            if (m_iCurrentPage < PrinterSettings.ToPage || PrinterSettings.ToPage == 0)
+            // Unless a page range was chosen, or when its ToPage is 0, printing runs until the
+            // items are used up.
+            if (PrinterSettings.PrintRange != PrintRange.SomePages || m_iCurrentPage < PrinterSettings.ToPage || PrinterSettings.ToPage == 0)
             {
                 if (m_ObjectsPrinted < m_ObjectsToPrint.Count)
                 {

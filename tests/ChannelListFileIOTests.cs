@@ -123,9 +123,10 @@ namespace SatChannelListEditor.Tests
         [Fact]
         public void NeutrinoHDListIsReadWrittenAndReadBack()
         {
+            // The transponder lies off a whole MHz; the bouquet files give the frequency in MHz.
             string service = "<S i=\"0001\" n=\"TV One\" t=\"0401\" on=\"0001\" frq=\"11494\"/>";
             File.WriteAllText(Path.Combine(m_Folder, "services.xml"), "<zapit api=\"3\"><sat name=\"Astra\" position=\"192\" diseqc=\"1\" uncommited=\"2\">"
-                + "<TS id=\"0401\" on=\"0001\" frq=\"11494000\" inv=\"2\" sr=\"22000000\" fec=\"3\" pol=\"0\">"
+                + "<TS id=\"0401\" on=\"0001\" frq=\"11494500\" inv=\"2\" sr=\"22000000\" fec=\"3\" pol=\"0\">"
                 + "<S i=\"0001\" n=\"TV One\" v=\"a1\" a=\"a2\" p=\"a1\" vt=\"0\" t=\"1\" s=\"1\"/><S i=\"0002\" n=\"Radio One\" a=\"b2\" t=\"2\" s=\"0\"/>"
                 + "</TS></sat></zapit>");
             File.WriteAllText(Path.Combine(m_Folder, "ubouquets.xml"), "<zapit><Bouquet name=\"Fav\" hidden=\"0\" locked=\"0\">" + service + "</Bouquet></zapit>");
@@ -140,7 +141,7 @@ namespace SatChannelListEditor.Tests
             ChannelListFileIO_NeutrinoHD.WriteChannelList(first, m_Folder);
             ChannelList second = ChannelListFileIO_NeutrinoHD.ReadChannelList(m_Folder, config);
 
-            AssertSame(first, second, "C|TV|TV One|Prov|1|1025|1|161|162|False|False|11494000|Astra\nC|Radio|Radio One||2|1025|1|0|178|");
+            AssertSame(first, second, "C|TV|TV One|Prov|1|1025|1|161|162|False|False|11494500|Astra\nC|Radio|Radio One||2|1025|1|0|178|");
             Satellite_NeutrinoHD satellite = (Satellite_NeutrinoHD)second.Satellites[0];
             Assert.Equal(1, satellite.Diseqc);
             Assert.Equal(2, satellite.Uncommitted);

@@ -158,13 +158,13 @@ namespace SatChannelListEditor.Tests
 
         // Mono's PrintDocument.Print needs an installed printer, so the document's own page
         // handlers are called as a print preview would call them.
-        static int CountPages(PrintDocument doc)
+        static int CountPages(PrintDocument doc, Bitmap page = null)
         {
             BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
             typeof(PrintDocument).GetMethod("OnBeginPrint", flags).Invoke(doc, new object[] { new PrintEventArgs() });
             int pages = 0;
             using (Bitmap bitmap = new Bitmap(850, 1100))
-            using (Graphics g = Graphics.FromImage(bitmap))
+            using (Graphics g = Graphics.FromImage(page ?? bitmap))
             {
                 PrintPageEventArgs e;
                 do
@@ -191,6 +191,135 @@ namespace SatChannelListEditor.Tests
             // Mono's preview leaves its controller on the document; the next command starts afresh.
             doc.PrintController = new PreviewPrintController();
             Assert.IsType<StandardPrintController>(m_Form.PreparePrintDocument().PrintController);
+        }
+
+        // Fills the document with copies of the shown channel up to the given number of pages, counted in the
+        // lines that CountPages' margins hold.
+        TextPrintDocument PrintDocumentOfPages(int pages, out int lines, out float lineHeight)
+        {
+            OpenSeed(Receiver.Enigma2_V4);
+            TextPrintDocument doc = m_Form.PreparePrintDocument();
+            using (Bitmap bitmap = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            using (Font font = new Font(m_Config.PrintFont, m_Config.PrintFontSize))
+                lineHeight = font.GetHeight(g);
+            lines = (int)(900 / lineHeight);
+            while (doc.ObjectsToPrint.Count < pages * lines * m_Config.PrintColumns)
+                doc.ObjectsToPrint.Add(doc.ObjectsToPrint[0]);
+            return doc;
+        }
+
+        [Fact]
+        public void PageFooterOfAnExactlyFilledPageReadsOneOfOne()
+        {
+            int lines;
+            float lineHeight;
+            TextPrintDocument doc = PrintDocumentOfPages(1, out lines, out lineHeight);
+            using (Bitmap page = new Bitmap(850, 1100), expected = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(expected))
+            using (Font font = new Font(m_Config.PrintFont, m_Config.PrintFontSize))
+            using (StringFormat center = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+            {
+                Assert.Equal(1, CountPages(doc, page));
+                g.DrawString("1 / 1", font, Brushes.Black, 100 + 650 / 2f, 100 + (lines + 2) * lineHeight, center);
+                int top = 100 + (int)((lines + 1) * lineHeight);
+                Assert.True(Enumerable.Range(top, 1100 - top).All(y => Enumerable.Range(0, 850).All(x => page.GetPixel(x, y) == expected.GetPixel(x, y))));
+            }
+        }
+
+        // The print dialog leaves the last range's page numbers in the settings when "All" is chosen.
+        [Fact]
+        public void PageNumbersCountOnlyForAChosenPageRange()
+        {
+            int lines;
+            float lineHeight;
+            TextPrintDocument doc = PrintDocumentOfPages(2, out lines, out lineHeight);
+            doc.PrinterSettings.PrintRange = PrintRange.SomePages;
+            doc.PrinterSettings.FromPage = doc.PrinterSettings.ToPage = 2;
+            Assert.Equal(1, CountPages(doc));
+
+            doc.PrinterSettings.PrintRange = PrintRange.AllPages;
+            Assert.Equal(2, CountPages(doc));
+        }
+
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        // Runs a private handler of the form or control as its menu item or button does.
+        static void Click(object target, string handler)
+        {
+            target.GetType().GetMethod(handler, Private).Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        // Runs the action on the dialog of type T once a handler has shown it modally.
+        internal static void WhenShown<T>(Action<T> action) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                action(dialog);
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void MoveToClosedWithoutOKMovesNothing()
+        {
+            OpenSeed(Receiver.Enigma2_V4);
+            // The list view keeps a selection only once the window is shown.
+            m_Form.Show();
+            TV.Items[0].Selected = true;
+
+            WhenShown<MoveToDialog>(dialog => dialog.Close());
+            Click(m_Config.MainControl, "m_MoveToToolStripMenuItem_Click");
+
+            Assert.Equal(1, m_Config.ChannelList.TVChannels.Single().Index);
+        }
+
+        [Fact]
+        public void ServiceTypeDefaultsAreTakenOnOKOnly()
+        {
+            m_Config.Enigma2_TVServiceTypes.Clear();
+            m_Config.Enigma2_TVServiceTypes.AddRange(new[] { 1, 17, 25 });
+            m_Config.NeutrinoHD_TVServiceTypes.Clear();
+            m_Config.NeutrinoHD_TVServiceTypes.AddRange(new[] { 1, 22 });
+            foreach (string button in new[] { "m_CancelButton", "m_OKButton" })
+            {
+                WhenShown<SettingsDialog>(dialog =>
+                {
+                    Click(dialog, "m_Enigma2_ServiceTypesDefaultButton_Click");
+                    Click(dialog, "m_NeutrinoHD_ServiceTypesDefaultButton_Click");
+                    ((Button)dialog.Controls.Find(button, true)[0]).PerformClick();
+                });
+                using (SettingsDialog settings = new SettingsDialog(m_Config))
+                    settings.ShowDialog();
+                if (button == "m_CancelButton")
+                    Assert.Equal(new[] { 1, 17, 25, 1, 22 }, m_Config.Enigma2_TVServiceTypes.Concat(m_Config.NeutrinoHD_TVServiceTypes));
+            }
+            Assert.Equal(new[] { 1, 4, 17, 22, 25, 1, 4, 17, 22, 25 }, m_Config.Enigma2_TVServiceTypes.Concat(m_Config.NeutrinoHD_TVServiceTypes));
+        }
+
+        [Fact]
+        public void OneChannelPerTransponderTakesTheTypeOfTheFavouriteWhicheverTabIsShown()
+        {
+            OpenAs("Enigma2_V4 Titan");
+            string path = Path.Combine(m_Dir, "titan");
+            Directory.CreateDirectory(path);
+            m_Form.SaveChannelList(path);
+            Assert.True(m_Form.OpenChannelList(path));
+            m_Config.MainControl.SelectTabPage(0);
+            TreeView tree = (TreeView)m_Config.MainControl.Controls.Find("m_TreeView", true)[0];
+            TreeNode node = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).SelectMany(n => n.Nodes.Cast<TreeNode>())
+                .Single(n => n.Tag is Favorite && ((Favorite)n.Tag).EPGScan && ((Favorite)n.Tag).Type == ChannelType.Radio);
+            Assert.Empty(node.Nodes);
+
+            typeof(MainControl).GetField("m_SelectedNode", Private).SetValue(m_Config.MainControl, node);
+            Click(m_Config.MainControl, "m_TreeViewAddOneChannelPerTransponderToolStripMenuItem_Click");
+
+            Assert.Equal(3, node.Nodes[0].ImageIndex);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Xunit;
@@ -153,6 +154,30 @@ namespace SatChannelListEditor.Tests
             Func<bool>[] transfer = Connect(receiver, "wrong");
             Assert.False(transfer[0]());
             Assert.False(transfer[1]());
+        }
+
+        [Fact]
+        public void TitanPiconFolderInsideTheListFolderIsCreatedOnUploadAndNotTakenForItOnDownload()
+        {
+            File.WriteAllText(Remote("/mnt/settings/channel"), "remote");
+            Func<bool>[] transfer = Connect("Titan", "kathrein");
+            m_Configuration.Titan_PiconUploadDownload = true;
+            m_Configuration.Titan_PiconRemoteFolder = "/mnt/settings/picons/";
+            string picons = Path.Combine(m_Configuration.GetTmpFolder(), "titanpicons");
+
+            Assert.False(transfer[0]());
+            Assert.Empty(Directory.GetFiles(picons));
+
+            File.WriteAllText(Local("channel"), "local");
+            File.WriteAllText(Path.Combine(picons, "1_0_1.png"), "picon");
+            Assert.True(transfer[1]());
+            Assert.Equal("local", File.ReadAllText(Remote("/mnt/settings/channel")));
+            Assert.Equal("picon", File.ReadAllText(Remote("/mnt/settings/picons/1_0_1.png")));
+
+            Directory.Delete(picons, true);
+            Assert.True(transfer[0]());
+            Assert.Equal(new[] { "1_0_1.png" }, Directory.GetFiles(picons).Select(Path.GetFileName));
+            Directory.Delete(Remote("/mnt/settings/picons"), true);
         }
 
         [Fact]

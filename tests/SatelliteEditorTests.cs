@@ -65,6 +65,20 @@ namespace SatChannelListEditor.Tests
             Assert.Equal("-50", satellites.Items[0].SubItems[1].Text);
         }
 
+        // A satellites.xml gives its satellites the indexes 1 to N, and a receiver's stock file has well over 99.
+        [Fact]
+        public void Enigma2EditorAddsASatellitePastTheIndexesRead()
+        {
+            ChannelList list = new ChannelList();
+            for (int i = 1; i <= 120; i++)
+                list.Satellites.Add(new Satellite_Enigma2(i, "Sat " + i, i, Satellite_Enigma2.Flags_E2.Default));
+            ListView satellites = new ListView();
+            EnterAndConfirm(new SatelliteEditor_Enigma2(list, satellites), "Sat New", "235", null);
+
+            Assert.Equal(121, list.Satellites[120].Index);
+            Assert.Equal("Sat New", satellites.Items[0].Text);
+        }
+
         [Fact]
         public void DuplicateSatelliteIsRejected()
         {

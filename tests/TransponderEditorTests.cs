@@ -80,16 +80,7 @@ namespace SatChannelListEditor.Tests
             view.Items.Add(tp.ToListViewItem());
 
             // The confirmation opens modally; its OK keeps the default choice, apply to channels.
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form confirmation = Application.OpenForms.OfType<TransponderEditConfirmation>().FirstOrDefault();
-                if (confirmation == null)
-                    return;
-                timer.Stop();
-                ((Button)confirmation.Controls.Find("m_OKButton", true)[0]).PerformClick();
-            };
-            timer.Start();
+            MainFormTests.WhenShown<TransponderEditConfirmation>(confirmation => ((Button)confirmation.Controls.Find("m_OKButton", true)[0]).PerformClick());
             EnterAndConfirm(new TransponderEditor(new Configuration(), list, tp, view.Items[0], view, tv, new ListView()),
                 "m_SatelliteComboBox", "Hotbird 130", "m_FrequencyTextBox", "12000");
 

@@ -498,6 +498,14 @@ namespace SatChannelListEditor
       ResetErrorProviderForTextBox(m_VPIDTextBox);
       ResetErrorProviderForTextBox(m_APIDTextBox);
       ResetErrorProviderForTextBox(m_PPIDTextBox);
+      m_ErrorProvider.SetError(m_TransponderComboBox, String.Empty);
+
+      // A new channel takes its transponder values from the selected transponder, so one is required.
+      if (m_bCreateNewChannel == true && (m_TransponderComboBox.SelectedItem as Transponder) == null)
+      {
+        m_ErrorProvider.SetError(m_TransponderComboBox, Resources.ErrorProviderValidValue);
+        return false;
+      }
 
       //First channel index
       Int32       index;

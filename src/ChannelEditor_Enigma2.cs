@@ -906,6 +906,15 @@ namespace SatChannelListEditor
 			ResetErrorProviderForTextBox(m_AC3DelayTextBox);
 			ResetErrorProviderForTextBox(m_PCMDelayTextBox);
 			ResetErrorProviderForTextBox(m_SubtitlePIDTextBox);
+			ResetErrorProviderForComboBox(m_TransponderComboBox);
+
+			//Satellite and transponder
+			if (m_bCreateNewChannel == true
+				&& (m_SatelliteComboBox.SelectedItem == null || m_TransponderComboBox.SelectedItem == null))
+			{
+				SetErrorProviderForComboBox(m_TransponderComboBox);
+				return false;
+			}
 
 			//SID
 			int iSID;

@@ -574,8 +574,22 @@ namespace SatChannelListEditor
             ResetErrorProviderForTextBox(m_PCRPIDTextBox);
             ResetErrorProviderForTextBox(m_PMTPIDTextBox);
             ResetErrorProviderForComboBox(m_VideotypeComboBox);
+            ResetErrorProviderForComboBox(m_SatelliteComboBox);
+            ResetErrorProviderForComboBox(m_TransponderComboBox);
 
             // check for valid values
+            if (m_bCreateNewChannel && !(m_SatelliteComboBox.SelectedItem is Satellite))
+            {
+                SetErrorProviderForComboBox(m_SatelliteComboBox);
+
+                return false;
+            }
+            if (m_bCreateNewChannel && !(m_TransponderComboBox.SelectedItem is Transponder))
+            {
+                SetErrorProviderForComboBox(m_TransponderComboBox);
+
+                return false;
+            }
             int iSID;
             if (!Int32.TryParse(m_SIDTextBox.Text, out iSID))
             {

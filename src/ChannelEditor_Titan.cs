@@ -440,6 +440,12 @@ namespace SatChannelListEditor {
 			ResetErrorProviderForTextBox(m_VPIDTextBox);
 			ResetErrorProviderForTextBox(m_APIDTextBox);
 			ResetErrorProviderForTextBox(m_PPIDTextBox);
+			m_ErrorProvider.SetError(m_TransponderComboBox, string.Empty);
+
+			if (m_bCreateNewChannel && (!(m_SatelliteComboBox.SelectedItem is Satellite) || !(m_TransponderComboBox.SelectedItem is Transponder))) {
+				m_ErrorProvider.SetError(m_TransponderComboBox, Properties.Resources.ErrorProviderValidValue);
+				return false;
+			}
 
 			int iSID;
 			if (!Int32.TryParse(m_SIDTextBox.Text, out iSID)) {

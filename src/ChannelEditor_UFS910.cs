@@ -474,6 +474,7 @@ namespace SatChannelListEditor
             ResetErrorProviderForTextBox(m_VPIDTextBox);
             ResetErrorProviderForTextBox(m_APIDTextBox);
             ResetErrorProviderForTextBox(m_PPIDTextBox);
+            m_ErrorProvider.SetError(m_TransponderComboBox, string.Empty);
             // Index:
             int iIndex = 0;
             // Fields are checked in the order index, SID, VPID, APID, PPID, and only the first
@@ -574,6 +575,11 @@ namespace SatChannelListEditor
                     SetErrorProviderForTextBox(m_PPIDTextBox);
                     return false;
                 }
+            }
+            if (m_bCreateNewChannel == true && m_TransponderComboBox.SelectedItem == null)
+            {
+                m_ErrorProvider.SetError(m_TransponderComboBox, Resources.ErrorProviderValidValue);
+                return false;
             }
             // Check if channel is already stored
             // Criterion for differenciation: Transponder, SID, VPID, APID, PPID                        

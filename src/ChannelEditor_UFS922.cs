@@ -586,6 +586,14 @@ namespace SatChannelListEditor
             ResetErrorProviderForTextBox(m_VPIDTextBox);
             ResetErrorProviderForTextBox(m_APIDTextBox);
             ResetErrorProviderForTextBox(m_PPIDTextBox);
+            m_ErrorProvider.SetError(m_TransponderComboBox, String.Empty);
+
+            // A new channel needs a transponder to take its frequency and other settings from.
+            if (m_bCreateNewChannel && !(m_TransponderComboBox.SelectedItem is Transponder))
+            {
+                m_ErrorProvider.SetError(m_TransponderComboBox, Properties.Resources.ErrorProviderValidValue);
+                return false;
+            }
 
             int iNum;
             if (!int.TryParse(m_ChannelIndexTextBox.Text, out iNum))

@@ -2785,7 +2785,7 @@ namespace SatChannelListEditor
             //Bouquets aktualisieren
             for (int j = 0; j < 8; j++)
             {
-                if (j > oldChannelList.TVFavorites.Count - 1)
+                if (j + 1 > oldChannelList.TVFavorites.Count - 1)
                     break;
                 
                 // If a source favourite is not a Favorite_UFS910, the cast gives null.
@@ -2807,7 +2807,7 @@ namespace SatChannelListEditor
 
             for (int j = 0; j < 8; j++)
             {
-                if (j > oldChannelList.RadioFavorites.Count - 1)
+                if (j + 1 > oldChannelList.RadioFavorites.Count - 1)
                     break;
 
                 Favorite_UFS910 oldRadioBouquet = oldChannelList.RadioFavorites[j + 1] as Favorite_UFS910;

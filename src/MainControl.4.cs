@@ -98,7 +98,7 @@ namespace SatChannelListEditor
             } // foreach
 
             // Clear clipboard
-            m_Configuration.OnLanguageSettingChanged(EventArgs.Empty);
+            this.OnChannelsAdded(EventArgs.Empty);
             // Clearing is the last step because the scroll search above still needs the first
             // clipboard entry.
             channelsClipboard.Clear();

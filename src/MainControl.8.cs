@@ -60,10 +60,10 @@ namespace SatChannelListEditor {
             // for Enigma2 (V3, V4) and Titan we are handling sorting for primary DVB values, so we'll
             // treat any comma and following text as tags and ignore it for sorting purpose.
             // For NeutrinoHD the SID is in column 0
-            if ((this.column == 0 && this.configuration.CurrentReceiver == Receiver.Enigma2_V3) ||
+            if (this.configuration != null && ((this.column == 0 && this.configuration.CurrentReceiver == Receiver.Enigma2_V3) ||
                 (this.column == 0 && this.configuration.CurrentReceiver == Receiver.Enigma2_V4) ||
                 (this.column == 0 && this.configuration.CurrentReceiver == Receiver.NeutrinoHD) ||
-                (this.column == 1 && this.configuration.CurrentReceiver == Receiver.Titan)) {
+                (this.column == 1 && this.configuration.CurrentReceiver == Receiver.Titan))) {
 
                 // we need to handle '-' for unknown ID
                 if (strText1 == "-" && strText2 != "-")

@@ -100,11 +100,16 @@ namespace SatChannelListEditor
                     // removed any old local copy, so a stale file cannot be left looking like a
                     // fresh download.
                     bool succes = ftp.Download(source, target, true);
-                    // A failed download posts no message of its own and does not set success to
-                    // false, so the method can still return true.
+                    // A failed download is reported and sets success to false, so the method
+                    // returns false.
                     if (succes)
                     {
                         m_Configuration.PostMessage(Properties.Resources.MessageFtpOperationCompleted, true);
+                    }
+                    else
+                    {
+                        success = false;
+                        m_Configuration.PostMessage(Properties.Resources.MessageFtpOperationFailed, true);
                     }
                 }
                 m_Configuration.PostMessage(Properties.Resources.MessageFtpDownloadComplete, true);
@@ -175,8 +180,8 @@ namespace SatChannelListEditor
                     string localpath = Path.Combine(m_Configuration.GetTmpFolder(), filename);
                     string targetPath = Path.Combine(m_Configuration.UFS910RAW_FtpRemoteFolder, filename);
                     m_Configuration.PostMessage(string.Format(Properties.Resources.MessageFtpUpload, localpath, targetPath), true);
-                    // Upload results are only reported. A missing local file or failed transfer
-                    // here does not change the return value unless it throws.
+                    // Upload results are reported. A missing local file or failed transfer
+                    // here makes the method return false.
                     bool ftpOperationSuccess = ftp.Upload(localpath, targetPath);
                     if (ftpOperationSuccess)
                     {
@@ -184,6 +189,7 @@ namespace SatChannelListEditor
                     }
                     else
                     {
+                        success = false;
                         m_Configuration.PostMessage(Properties.Resources.MessageFtpOperationFailed, true);
                     }
                 }

@@ -112,6 +112,12 @@ namespace SatChannelListEditor.Tests
             Favorite_UFS910 rFav = Assert.IsType<Favorite_UFS910>(read.TVFavorites[1]);
             Assert.Equal(1, rFav.ListIndex);
             Assert.Same(rTv, Assert.Single(rFav.Channels));
+
+            // Converted to UFS922, favourite list 1 becomes the first favourite, though the list has
+            // fewer than nine.
+            Favorite converted = ConvertChannelList.ConvertUFS910ToUFS922(read).TVFavorites[0];
+            Assert.Equal("Fav 1", converted.Name);
+            Assert.Equal("Das Erste HD", Assert.Single(converted.Channels).Name);
         }
     }
 }

@@ -134,6 +134,41 @@ namespace SatChannelListEditor.Tests
             Assert.Equal(2, TV.Items.Count);
         }
 
+        // A new channel takes its frequency and IDs from the transponder chosen in the editor. For a
+        // satellite without transponders, such as one just added, OK keeps every receiver's editor open.
+        [Theory]
+        [InlineData("Enigma2_V4 UFS_910_RAW UFS_821")]
+        [InlineData("Enigma2_V4 UFS_910_XML")]
+        [InlineData("Enigma2_V4")]
+        [InlineData("Enigma2_V4 UFS_922")]
+        [InlineData("Enigma2_V4 Titan")]
+        [InlineData("Enigma2_V4 NeutrinoHD")]
+        public void NewChannelOnASatelliteWithoutTranspondersIsRefused(string chain)
+        {
+            OpenAs(chain);
+            Satellite empty = (Satellite)typeof(object).GetMethod("MemberwiseClone", Private).Invoke(m_Config.ChannelList.Satellites[0], null);
+            m_Config.ChannelList.Satellites.Add(empty);
+            Exception error = null;
+            bool stayedOpen = false;
+            WhenShown<Form>(editor =>
+            {
+                ((ComboBox)editor.Controls.Find("m_SatelliteComboBox", true)[0]).SelectedItem = empty;
+                editor.Controls.Find("m_ChannelNameTextBox", true).Cast<TextBox>().Single().Text = "New";
+                foreach (TextBox box in editor.Controls.Find("m_SIDTextBox", true).Concat(editor.Controls.Find("m_VPIDTextBox", true))
+                    .Concat(editor.Controls.Find("m_APIDTextBox", true)).Concat(editor.Controls.Find("m_PPIDTextBox", true)))
+                    box.Text = "100";
+                try { ((Button)editor.Controls.Find("m_OKButton", true)[0]).PerformClick(); }
+                catch (Exception e) { error = e; }
+                stayedOpen = editor.Visible;
+                editor.Close();
+            });
+            Click(m_Config.MainControl, "m_NewChannelToolStripMenuItem_Click");
+
+            Assert.Null(error);
+            Assert.True(stayedOpen);
+            Assert.Single(m_Config.ChannelList.TVChannels);
+        }
+
         [Fact]
         public void ProfileSwitchAppliesSettingsAndReceiver()
         {
@@ -256,7 +291,7 @@ namespace SatChannelListEditor.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Modal);
                 if (dialog == null)
                     return;
                 timer.Stop();

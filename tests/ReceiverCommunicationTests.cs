@@ -143,6 +143,20 @@ namespace SatChannelListEditor.Tests
             Assert.Equal(telnetCommands, string.Join(" ", File.ReadAllLines(m_Receiver.Log)));
         }
 
+        // A file that is missing on the receiver, or in the temp folder on upload, fails the transfer.
+        [Fact]
+        public void UFS910RawTransferOfAMissingFileFails()
+        {
+            string[] paths = "sat.dat carrier.dat service.dat".Split(' ').Select(name => "/var/tuxbox/config/" + name).ToArray();
+            foreach (string path in paths) File.WriteAllText(Remote(path), "remote " + path);
+            File.Delete(Remote("/var/tuxbox/config/favorite.dat"));
+            Func<bool>[] transfer = Connect("UFS910_RAW", "kathrein");
+
+            Assert.False(transfer[0]());
+            Assert.False(transfer[1]());
+            foreach (string path in paths) Assert.Equal("remote " + path, File.ReadAllText(Local(path)));
+        }
+
         [Theory]
         [InlineData("UFS910_RAW")]
         [InlineData("Enigma2")]

@@ -167,9 +167,9 @@ namespace SatChannelListEditor
         {
             private System.Globalization.CultureInfo m_Ci;
 
-            internal ListBoxItem(System.Globalization.CultureInfo m_Ci)
+            internal ListBoxItem(System.Globalization.CultureInfo ci)
             {
-                this.m_Ci = m_Ci;
+                this.m_Ci = ci;
             }
             internal System.Globalization.CultureInfo Culture
             {

@@ -453,28 +453,28 @@ namespace SatChannelListEditor
         m_Channel.Skip = false;
       }
 
-      Int32 intTly;
+      Int32 iValue;
 
       // A failed parse leaves the old value in place, whereas AddNewChannel stores 0 in that case.
       // Validation runs first, so neither path is normally reached with bad text.
-      if (Int32.TryParse(m_SIDTextBox.Text, out intTly) == true)
+      if (Int32.TryParse(m_SIDTextBox.Text, out iValue) == true)
       {
-        m_Channel.SID = intTly;
+        m_Channel.SID = iValue;
       }
 
-      if (Int32.TryParse(m_VPIDTextBox.Text, out intTly) == true)
+      if (Int32.TryParse(m_VPIDTextBox.Text, out iValue) == true)
       {
-        m_Channel.VPID = intTly;
+        m_Channel.VPID = iValue;
       }
 
-      if (Int32.TryParse(m_APIDTextBox.Text, out intTly) == true)
+      if (Int32.TryParse(m_APIDTextBox.Text, out iValue) == true)
       {
-        m_Channel.APID = intTly;
+        m_Channel.APID = iValue;
       }
 
-      if (Int32.TryParse(m_PPIDTextBox.Text, out intTly) == true)
+      if (Int32.TryParse(m_PPIDTextBox.Text, out iValue) == true)
       {
-        m_Channel.PPID = intTly;
+        m_Channel.PPID = iValue;
       }
 
       //Update the connected ListView item
@@ -540,8 +540,8 @@ namespace SatChannelListEditor
         // 18 both fit; with 65536 the quotient is 256 and the catch rejects the value. Negative
         // values fail too, because C# keeps the sign on the remainder (-1 % 256 is -1). The bytes
         // themselves are thrown away; only the exception matters.
-        Byte        sidHigh = Convert.ToByte(sidValue % 256);
-        Byte        sidLow  =  Convert.ToByte(sidValue / 256); 
+        Byte        sidLow = Convert.ToByte(sidValue % 256);
+        Byte        sidHigh  =  Convert.ToByte(sidValue / 256); 
       }
       catch (Exception ex)
       {
@@ -566,8 +566,8 @@ namespace SatChannelListEditor
         {
           // The same 0..65535 check as for SID. It runs for TV channels at any value and for radio
           // channels only when the VPID is 0 or more, so a negative radio VPID passes unchecked.
-          Byte        vpidHigh = Convert.ToByte(vpidValue % 256);
-          Byte        vpidLow = Convert.ToByte(vpidValue / 256);
+          Byte        vpidLow = Convert.ToByte(vpidValue % 256);
+          Byte        vpidHigh = Convert.ToByte(vpidValue / 256);
         }
       }
       catch (Exception ex)
@@ -588,8 +588,8 @@ namespace SatChannelListEditor
       try
       {
         // The audio PID is held to 0..65535 by the same byte-conversion check.
-        Byte        apidHigh = Convert.ToByte(apidValue % 256);
-        Byte        apidLow = Convert.ToByte(apidValue / 256);
+        Byte        apidLow = Convert.ToByte(apidValue % 256);
+        Byte        apidHigh = Convert.ToByte(apidValue / 256);
       }
       catch (Exception ex)
       {
@@ -609,8 +609,8 @@ namespace SatChannelListEditor
       try
       {
         // The PCR PID is held to 0..65535 by the same byte-conversion check.
-        Byte        ppidHigh = Convert.ToByte(ppidValue % 256);
-        Byte        ppidLow = Convert.ToByte(ppidValue / 256);
+        Byte        ppidLow = Convert.ToByte(ppidValue % 256);
+        Byte        ppidHigh = Convert.ToByte(ppidValue / 256);
       }
       catch (Exception ex)
       {

@@ -508,7 +508,7 @@ namespace SatChannelListEditor
 			Transponder transponder = m_TransponderComboBox.SelectedItem as Transponder;
 			
 			//Index
-			int iChannellIndex = m_iMaxIndexValue;
+			int iChannelIndex = m_iMaxIndexValue;
 
 			//Channelname
 			String strChannelName = m_ChannelNameTextBox.Text;
@@ -640,7 +640,7 @@ namespace SatChannelListEditor
 			// Both satellite and transponder are dereferenced, so creating a channel needs a
 			// selection in both lists.
 			m_Channel = new Channel_Enigma2(
-				iChannellIndex,//index
+				iChannelIndex,//index
 				strChannelName,//name
 				iTypeFilter,//typeFilter
 				iType,			//type
@@ -971,7 +971,7 @@ namespace SatChannelListEditor
 				// an invalid choice. No selection is allowed and ends up as -1 in AddNewChannel.
 				try
 				{
-                    Channel_Enigma2.VideoType_E2 iy = (Channel_Enigma2.VideoType_E2)m_VideotypeComboBox.SelectedItem;
+                    Channel_Enigma2.VideoType_E2 videoType = (Channel_Enigma2.VideoType_E2)m_VideotypeComboBox.SelectedItem;
 				}
 				catch
 				{

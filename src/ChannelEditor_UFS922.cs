@@ -82,7 +82,7 @@ namespace SatChannelListEditor
                 m_dicSatelliteToTransponders.Add(tempSatellite, lstTransponders);
             }
 
-            List<Transponder> lstSattTransponders;
+            List<Transponder> lstSatelliteTransponders;
 
             //Fill in the list of transponders for every satellite
             foreach (Transponder tempTransponder in m_ChannelList.Transponders)
@@ -91,11 +91,11 @@ namespace SatChannelListEditor
                 {
                     // The indexer throws KeyNotFoundException if a transponder's parent satellite
                     // is not among ChannelList.Satellites. Every parent must be in that list.
-                    lstSattTransponders = m_dicSatelliteToTransponders[tempTransponder.ParentSatellite];
+                    lstSatelliteTransponders = m_dicSatelliteToTransponders[tempTransponder.ParentSatellite];
 
-                    if (lstSattTransponders != null)
+                    if (lstSatelliteTransponders != null)
                     {
-                        lstSattTransponders.Add(tempTransponder);
+                        lstSatelliteTransponders.Add(tempTransponder);
                     }
                 }
             }

@@ -161,7 +161,7 @@ namespace SatChannelListEditor
         {
             string favName = string.Empty;
             ChannelType favType = ChannelType.TV;
-            List<int> channelList2 = new List<int>();
+            List<int> channelNumbers = new List<int>();
 
             foreach (XmlNode node in favoriteNode.ChildNodes)
             {
@@ -188,7 +188,7 @@ namespace SatChannelListEditor
                     string strNodeValue = node.InnerText;
                     if (int.TryParse(strNodeValue, out entryValue))
                     {
-                        channelList2.Add(entryValue);
+                        channelNumbers.Add(entryValue);
                     }
                 }
             }
@@ -215,7 +215,7 @@ namespace SatChannelListEditor
 
                 // Entries naming no radio channel are dropped, and the group keeps the order of
                 // the entries in the file.
-                foreach (int index in channelList2)
+                foreach (int index in channelNumbers)
                 {
                     if (d.ContainsKey(index))
                     {
@@ -249,7 +249,7 @@ namespace SatChannelListEditor
                     d.Add(chan.Index, chan);
                 }
 
-                foreach (int index in channelList2)
+                foreach (int index in channelNumbers)
                 {
                     if (d.ContainsKey(index))
                     {

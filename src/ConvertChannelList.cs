@@ -2471,9 +2471,9 @@ namespace SatChannelListEditor
         //-------------------------------------------------------------------------------------------------
         public static ChannelList ConvertUFS910ToUFS922(ChannelList oldChannelList)
         {
-            Dictionary<Satellite_UFS910, Satellite_UFS922> addedSatellitesEnigma210 = new Dictionary<Satellite_UFS910, Satellite_UFS922>();
-            Dictionary<Transponder_UFS910, Transponder_UFS922> addedTransponderEnigma210 = new Dictionary<Transponder_UFS910, Transponder_UFS922>();
-            Dictionary<Channel_UFS910, Channel_UFS922> addedChannelsEnigma210 = new Dictionary<Channel_UFS910, Channel_UFS922>();
+            Dictionary<Satellite_UFS910, Satellite_UFS922> addedSatellites910 = new Dictionary<Satellite_UFS910, Satellite_UFS922>();
+            Dictionary<Transponder_UFS910, Transponder_UFS922> addedTransponders910 = new Dictionary<Transponder_UFS910, Transponder_UFS922>();
+            Dictionary<Channel_UFS910, Channel_UFS922> addedChannels910 = new Dictionary<Channel_UFS910, Channel_UFS922>();
 
             ChannelList tempList = new ChannelList();
 
@@ -2575,7 +2575,7 @@ namespace SatChannelListEditor
 
                 Satellite_UFS922 addSat2 = new Satellite_UFS922(tempIndex, tempName, tempLongitude, tempBand);
                 tempList.Satellites.Add(addSat2);
-                addedSatellitesEnigma210.Add(oldSat, addSat2);
+                addedSatellites910.Add(oldSat, addSat2);
             }
 
             //takeing over the transponders
@@ -2586,9 +2586,9 @@ namespace SatChannelListEditor
                     Satellite_UFS910 oldSat = (oldTransponder.ParentSatellite as Satellite_UFS910);
 
                     Satellite_UFS922 matchingSat = null;
-                    if (addedSatellitesEnigma210.ContainsKey(oldSat))
+                    if (addedSatellites910.ContainsKey(oldSat))
                     {
-                        matchingSat = addedSatellitesEnigma210[oldSat];
+                        matchingSat = addedSatellites910[oldSat];
 
                         int newIndex = matchingSat.Index;
 
@@ -2682,7 +2682,7 @@ namespace SatChannelListEditor
                         Transponder_UFS922 addTransp2 = new Transponder_UFS922(newIndex, newFrequency, newSymboleRate, newTID, newNID, newONID, newPolarisation, newFEC, newDVBType);
                         addTransp2.ParentSatellite = matchingSat;
                         tempList.Transponders.Add(addTransp2);
-                        addedTransponderEnigma210.Add(oldTransponder, addTransp2);
+                        addedTransponders910.Add(oldTransponder, addTransp2);
                     }
                 }
             }
@@ -2695,9 +2695,9 @@ namespace SatChannelListEditor
                     Transponder_UFS910 oldTransp = (oldBouquetChannel.ParentTransponder as Transponder_UFS910);
 
                     Transponder_UFS922 matchingTransp = null;
-                    if (addedTransponderEnigma210.ContainsKey(oldTransp))
+                    if (addedTransponders910.ContainsKey(oldTransp))
                     {
-                        matchingTransp = addedTransponderEnigma210[oldTransp];
+                        matchingTransp = addedTransponders910[oldTransp];
 
                         int newIndex = oldBouquetChannel.Index;
                         string newName = oldBouquetChannel.Name;
@@ -2725,7 +2725,7 @@ namespace SatChannelListEditor
                         Channel_UFS922 newBouquetChannel = new Channel_UFS922(newIndex, newName, newBouquetType, newSatelliteName, newLongitude, newPROVName, newPolarisation, newCAName, newEncrypted, newLock, newSkip, newFrequency, newSymbolRate, newSID, newONID, newTID, newVideoPID, newAudioPID, newPCRPID);
                         newBouquetChannel.ParentTransponder = matchingTransp;
                         tempList.TVChannels.Add(newBouquetChannel);
-                        addedChannelsEnigma210.Add(oldBouquetChannel, newBouquetChannel);
+                        addedChannels910.Add(oldBouquetChannel, newBouquetChannel);
                     }
                 }
             }
@@ -2738,9 +2738,9 @@ namespace SatChannelListEditor
                     Transponder_UFS910 oldTransp = (oldBouquetChannel.ParentTransponder as Transponder_UFS910);
 
                     Transponder_UFS922 matchingTransp = null;
-                    if (addedTransponderEnigma210.ContainsKey(oldTransp))
+                    if (addedTransponders910.ContainsKey(oldTransp))
                     {
-                        matchingTransp = addedTransponderEnigma210[oldTransp];
+                        matchingTransp = addedTransponders910[oldTransp];
 
                         int newIndex = oldBouquetChannel.Index;
                         string newName = oldBouquetChannel.Name;
@@ -2768,7 +2768,7 @@ namespace SatChannelListEditor
                         Channel_UFS922 newBouquetChannel = new Channel_UFS922(newIndex, newName, newBouquetType, newSatelliteName, newLongitude, newPROVName, newPolarisation, newCAName, newEncrypted, newLock, newSkip, newFrequency, newSymbolRate, newSID, newONID, newTID, newVideoPID, newAudioPID, newPCRPID);
                         newBouquetChannel.ParentTransponder = matchingTransp;
                         tempList.RadioChannels.Add(newBouquetChannel);
-                        addedChannelsEnigma210.Add(oldBouquetChannel, newBouquetChannel);
+                        addedChannels910.Add(oldBouquetChannel, newBouquetChannel);
                     }
                 }
             }
@@ -2796,9 +2796,9 @@ namespace SatChannelListEditor
                 foreach (Channel_UFS910 tempChannel in oldTVBouquet.Channels)
                 {
                     Channel_UFS922 matchingChannel = null;
-                    if (addedChannelsEnigma210.ContainsKey(tempChannel))
+                    if (addedChannels910.ContainsKey(tempChannel))
                     {
-                        matchingChannel = addedChannelsEnigma210[tempChannel];
+                        matchingChannel = addedChannels910[tempChannel];
                         newTVBouquet.Channels.Add(matchingChannel);
                     }
                 }
@@ -2817,9 +2817,9 @@ namespace SatChannelListEditor
                 foreach (Channel_UFS910 tempChannel in oldRadioBouquet.Channels)
                 {
                     Channel_UFS922 matchingChannel = null;
-                    if (addedChannelsEnigma210.ContainsKey(tempChannel))
+                    if (addedChannels910.ContainsKey(tempChannel))
                     {
-                        matchingChannel = addedChannelsEnigma210[tempChannel];
+                        matchingChannel = addedChannels910[tempChannel];
                         newRadioBouquet.Channels.Add(matchingChannel);
                     }
                 }
@@ -2830,8 +2830,8 @@ namespace SatChannelListEditor
         //-------------------------------------------------------------------------------------------------
         public static ChannelList ConvertEnigma2ToTitan(ChannelList oldChannelList)
         {
-            Dictionary<Satellite_Enigma2, Satellite_Titan> addedSatella = new Dictionary<Satellite_Enigma2, Satellite_Titan>();
-            Dictionary<Transponder_Enigma2, Transponder_Titan> addedTranspTTi = new Dictionary<Transponder_Enigma2, Transponder_Titan>();
+            Dictionary<Satellite_Enigma2, Satellite_Titan> addedSatellitesTi = new Dictionary<Satellite_Enigma2, Satellite_Titan>();
+            Dictionary<Transponder_Enigma2, Transponder_Titan> addedTranspTi = new Dictionary<Transponder_Enigma2, Transponder_Titan>();
             Dictionary<Channel_Enigma2, Channel_Titan> addedChannelsTi = new Dictionary<Channel_Enigma2, Channel_Titan>();
 
             ChannelList tempListTi = new ChannelList();
@@ -2851,7 +2851,7 @@ namespace SatChannelListEditor
 
                 Satellite_Titan addSat = new Satellite_Titan(newSatellite_Index, newSatellite_Name, newLongitude, newSatellite_FeType);
                 tempListTi.Satellites.Add(addSat);
-                addedSatella.Add(oldSat, addSat);
+                addedSatellitesTi.Add(oldSat, addSat);
             }
 
             //takeing over the transponders
@@ -2862,9 +2862,9 @@ namespace SatChannelListEditor
                     Satellite_Enigma2 oldSat = (oldTransponder.ParentSatellite as Satellite_Enigma2);
 
                     Satellite_Titan matchingSat = null;
-                    if (addedSatella.ContainsKey(oldSat))
+                    if (addedSatellitesTi.ContainsKey(oldSat))
                     {
-                        matchingSat = addedSatella[oldSat];
+                        matchingSat = addedSatellitesTi[oldSat];
 
                         // Titan uses the same units as Enigma2, so no scaling is done in either
                         // direction.
@@ -3012,28 +3012,28 @@ namespace SatChannelListEditor
                                 break;
                         }
 
-                        Transponder_Titan.Inversion_Ti newInversionId = Transponder_Titan.Inversion_Ti.Unknown;
+                        Transponder_Titan.Inversion_Ti newInversion = Transponder_Titan.Inversion_Ti.Unknown;
                         switch (oldTransponder.Inversion)
                         {
                             case Transponder_Enigma2.Inversion_E2.Off:
-                                newInversionId = Transponder_Titan.Inversion_Ti.Off;
+                                newInversion = Transponder_Titan.Inversion_Ti.Off;
                                 break;
                             case Transponder_Enigma2.Inversion_E2.On:
-                                newInversionId = Transponder_Titan.Inversion_Ti.On;
+                                newInversion = Transponder_Titan.Inversion_Ti.On;
                                 break;
                             case Transponder_Enigma2.Inversion_E2.Unknown:
-                                newInversionId = Transponder_Titan.Inversion_Ti.Unknown;
+                                newInversion = Transponder_Titan.Inversion_Ti.Unknown;
                                 break;
                             default:
-                                newInversionId = Transponder_Titan.Inversion_Ti.Unknown;
+                                newInversion = Transponder_Titan.Inversion_Ti.Unknown;
                                 break;
                         }
 
                         // The transponder refers to the satellite's 0-based Titan index.
-                        Transponder_Titan addTransp2 = new Transponder_Titan(matchingSat.Index, newFrequency, newSR, newTID, newONID, newPol, newPolarization, newModulationInteger, newFECInteger, newPilot, newRollOff, newInversionId, newSystem);
+                        Transponder_Titan addTransp2 = new Transponder_Titan(matchingSat.Index, newFrequency, newSR, newTID, newONID, newPol, newPolarization, newModulationInteger, newFECInteger, newPilot, newRollOff, newInversion, newSystem);
                         addTransp2.ParentSatellite = matchingSat;
                         tempListTi.Transponders.Add(addTransp2);
-                        addedTranspTTi.Add(oldTransponder, addTransp2);
+                        addedTranspTi.Add(oldTransponder, addTransp2);
                     }
                 }
             }
@@ -3046,9 +3046,9 @@ namespace SatChannelListEditor
                     Transponder_Enigma2 oldTransp = (oldBouquetChannel.ParentTransponder as Transponder_Enigma2);
 
                     Transponder_Titan matchingTransp = null;
-                    if (addedTranspTTi.ContainsKey(oldTransp))
+                    if (addedTranspTi.ContainsKey(oldTransp))
                     {
-                        matchingTransp = addedTranspTTi[oldTransp];
+                        matchingTransp = addedTranspTi[oldTransp];
 
                         int newIndex = oldBouquetChannel.Index;
                         // DisplayName is carried over. The Skip and CA fields are not part of a
@@ -3085,9 +3085,9 @@ namespace SatChannelListEditor
                     Transponder_Enigma2 oldTransp = (oldBouquetChannel.ParentTransponder as Transponder_Enigma2);
 
                     Transponder_Titan matchingTransp = null;
-                    if (addedTranspTTi.ContainsKey(oldTransp))
+                    if (addedTranspTi.ContainsKey(oldTransp))
                     {
-                        matchingTransp = addedTranspTTi[oldTransp];
+                        matchingTransp = addedTranspTi[oldTransp];
 
                         int newIndex = oldBouquetChannel.Index;
                         string newName = oldBouquetChannel.DisplayName;
@@ -3155,7 +3155,7 @@ namespace SatChannelListEditor
         //-------------------------------------------------------------------------------------------------
         public static ChannelList ConvertTitanToEnigma2(ChannelList oldChannelList, Receiver newReceiver)
         {
-            Dictionary<Satellite_Titan, Satellite_Enigma2> addedSatella = new Dictionary<Satellite_Titan, Satellite_Enigma2>(); //is filled while adding the satellites to the new List
+            Dictionary<Satellite_Titan, Satellite_Enigma2> addedSatellitesTi = new Dictionary<Satellite_Titan, Satellite_Enigma2>(); //is filled while adding the satellites to the new List
             Dictionary<Transponder_Titan, Transponder_Enigma2> addedTranspTi = new Dictionary<Transponder_Titan, Transponder_Enigma2>(); //is filled while adding the transponder to the new List
             Dictionary<Channel_Titan, Channel_Enigma2> addedChannelsTi = new Dictionary<Channel_Titan, Channel_Enigma2>(); //is filled while adding the channels to the new List
 
@@ -3174,7 +3174,7 @@ namespace SatChannelListEditor
                 // Enigma2 indexes are 1-based. Titan's 0-based index is not reused.
                 Satellite_Enigma2 addSat2 = new Satellite_Enigma2(tempList.Satellites.Count + 1, tempName, tempLongitude, (Satellite_Enigma2.Flags_E2)tempFlags);
                 tempList.Satellites.Add(addSat2);
-                addedSatella.Add(tempSat, addSat2);
+                addedSatellitesTi.Add(tempSat, addSat2);
             }
 
             //takeing over the transponders
@@ -3185,9 +3185,9 @@ namespace SatChannelListEditor
                     Satellite_Titan oldSat = tempTransponder.ParentSatellite as Satellite_Titan;
 
                     Satellite_Enigma2 newSat = null;
-                    if (addedSatella.ContainsKey(oldSat))
+                    if (addedSatellitesTi.ContainsKey(oldSat))
                     {
-                        newSat = addedSatella[oldSat];
+                        newSat = addedSatellitesTi[oldSat];
 
                         int newNamespace = newSat.Longitude;
                         int newTID = tempTransponder.TID;

@@ -620,15 +620,15 @@ namespace SatChannelListEditor
                     Favorite theFavorite = theTag as Favorite;
                     if (theFavorite != null)
                     {
-                        Favorite tagetFav = targetNode.Tag as Favorite;
-                        if (theFavorite != null && tagetFav != null)
+                        Favorite targetFav = targetNode.Tag as Favorite;
+                        if (theFavorite != null && targetFav != null)
                         {
                             if (source.Parent == m_TVFavsRootNode)
                             {
                                 // The target position is looked up before the remove, just as for
                                 // entries. The tree node is moved the same way, so the tree and
                                 // the favourite collection stay in the same order.
-                                int des = RefToChannelList.TVFavorites.IndexOf(tagetFav);
+                                int des = RefToChannelList.TVFavorites.IndexOf(targetFav);
 
                                 RefToChannelList.TVFavorites.Remove(theFavorite);
                                 RefToChannelList.TVFavorites.Insert(des, theFavorite);
@@ -638,7 +638,7 @@ namespace SatChannelListEditor
                             }
                             else if (source.Parent == m_RadioFavsRootNode)
                             {
-                                int des = RefToChannelList.RadioFavorites.IndexOf(tagetFav);
+                                int des = RefToChannelList.RadioFavorites.IndexOf(targetFav);
 
                                 RefToChannelList.RadioFavorites.Remove(theFavorite);
                                 RefToChannelList.RadioFavorites.Insert(des, theFavorite);

@@ -343,9 +343,9 @@ namespace SatChannelListEditor
                     }
 
                     // The dialog is never disposed.
-                    FolderBrowserDialog saveFileDialog = new FolderBrowserDialog();
+                    FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
 
-                    DialogResult result = saveFileDialog.ShowDialog(this);
+                    DialogResult result = folderBrowserDialog.ShowDialog(this);
                     if (result == DialogResult.OK)
                     {
                         foreach (Channel c in channelsToSave)
@@ -354,7 +354,7 @@ namespace SatChannelListEditor
                             // folder gets no files.
                             if (m_Configuration.CurrentReceiver == Receiver.Titan)
                             {
-                                ChannelListFileIO_Titan.SavePicon((Channel_Titan)c, saveFileDialog.SelectedPath);
+                                ChannelListFileIO_Titan.SavePicon((Channel_Titan)c, folderBrowserDialog.SelectedPath);
                             }
                         }
                     }

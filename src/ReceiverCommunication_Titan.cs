@@ -124,14 +124,14 @@ namespace SatChannelListEditor
                     {
                         if (!item.IsDirectory)
                         {
-                            string strLowerCaseFile = item.Name;
-                            if (strLowerCaseFile == "epgchannel" ||
-                                strLowerCaseFile == "satellites" ||
-                                strLowerCaseFile == "transponder" ||
-                                strLowerCaseFile == "channel" ||
-                                strLowerCaseFile == "provider" ||
-                                strLowerCaseFile == "bouquets.cfg" ||
-                                strLowerCaseFile.StartsWith("bouquets."))
+                            string strRemoteFile = item.Name;
+                            if (strRemoteFile == "epgchannel" ||
+                                strRemoteFile == "satellites" ||
+                                strRemoteFile == "transponder" ||
+                                strRemoteFile == "channel" ||
+                                strRemoteFile == "provider" ||
+                                strRemoteFile == "bouquets.cfg" ||
+                                strRemoteFile.StartsWith("bouquets."))
                             {
                                 // Used only for the progress message; GetFile fetches item.Name
                                 // relative to the current remote folder.
@@ -224,14 +224,14 @@ namespace SatChannelListEditor
                     {
                         if (!item.IsDirectory)
                         {
-                            string strLowerCaseFile = item.Name;
-                            if (strLowerCaseFile == "epgchannel" ||
-                                strLowerCaseFile == "satellites" ||
-                                strLowerCaseFile == "transponder" ||
-                                strLowerCaseFile == "channel" ||
-                                strLowerCaseFile == "provider" ||
-                                strLowerCaseFile == "bouquets.cfg" ||
-                                (strLowerCaseFile.StartsWith("bouquets.") && strLowerCaseFile != "bouquets.cfg.default"))
+                            string strRemoteFile = item.Name;
+                            if (strRemoteFile == "epgchannel" ||
+                                strRemoteFile == "satellites" ||
+                                strRemoteFile == "transponder" ||
+                                strRemoteFile == "channel" ||
+                                strRemoteFile == "provider" ||
+                                strRemoteFile == "bouquets.cfg" ||
+                                (strRemoteFile.StartsWith("bouquets.") && strRemoteFile != "bouquets.cfg.default"))
                             {
                                 // Path.Combine is used only to build the message text; on Windows
                                 // it may insert a backslash.
@@ -253,13 +253,13 @@ namespace SatChannelListEditor
                         {
                             if (!item.IsDirectory)
                             {
-                                string strLowerCaseFile = item.Name;
-                                if (strLowerCaseFile == "epgchannel.default" ||
-                                    strLowerCaseFile == "satellites.default" ||
-                                    strLowerCaseFile == "transponder.default" ||
-                                    strLowerCaseFile == "channel.default" ||
-                                    strLowerCaseFile == "provider.default" ||
-                                    strLowerCaseFile == "bouquets.cfg.default")
+                                string strRemoteFile = item.Name;
+                                if (strRemoteFile == "epgchannel.default" ||
+                                    strRemoteFile == "satellites.default" ||
+                                    strRemoteFile == "transponder.default" ||
+                                    strRemoteFile == "channel.default" ||
+                                    strRemoteFile == "provider.default" ||
+                                    strRemoteFile == "bouquets.cfg.default")
                                 {
                                     string strFtpSourceFile = System.IO.Path.Combine(strCurrentFtpFolder, item.Name);
                                     m_Configuration.PostMessage(string.Format(Properties.Resources.MessageFtpDeleteFile, strFtpSourceFile), true);

@@ -99,10 +99,10 @@ namespace SatChannelListEditor
                     // Download is called with true as its third argument; step 1 has already
                     // removed any old local copy, so a stale file cannot be left looking like a
                     // fresh download.
-                    bool succes = ftp.Download(source, target, true);
+                    bool ftpOperationSuccess = ftp.Download(source, target, true);
                     // A failed download is reported and sets success to false, so the method
                     // returns false.
-                    if (succes)
+                    if (ftpOperationSuccess)
                     {
                         m_Configuration.PostMessage(Properties.Resources.MessageFtpOperationCompleted, true);
                     }

@@ -381,33 +381,33 @@ namespace SatChannelListEditor
 									// conversion. Rates present in both enums map one to one, and
 									// anything else becomes FEC_Auto.
 									Transponder_Titan.FEC_Ti_Terrestrial terrestrialFec = (Transponder_Titan.FEC_Ti_Terrestrial)t.FEC;
-									Transponder_Titan.FEC_Ti_Sat_And_Cable newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto;
+									Transponder_Titan.FEC_Ti_Sat_And_Cable newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto;
 									switch (terrestrialFec)
 									{
 										case Transponder_Titan.FEC_Ti_Terrestrial.FEC_1_2:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_1_2;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_1_2;
 											break;
 										case Transponder_Titan.FEC_Ti_Terrestrial.FEC_2_3:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_2_3;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_2_3;
 											break;
 										case Transponder_Titan.FEC_Ti_Terrestrial.FEC_3_4:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_3_4;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_3_4;
 											break;
 										case Transponder_Titan.FEC_Ti_Terrestrial.FEC_5_6:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_5_6;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_5_6;
 											break;
 										case Transponder_Titan.FEC_Ti_Terrestrial.FEC_7_8:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_7_8;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_7_8;
 											break;
 										case Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto;
 											break;
 										default:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto;
 											break;
 									}
 									
-									t.FEC = (int)newFecc;
+									t.FEC = (int)newFec;
 								}
 							}
 							else if (m_Satellite.FeType == Satellite_Titan.FeType_Ti.Terrestrial)
@@ -444,48 +444,48 @@ namespace SatChannelListEditor
 									// Rates with no terrestrial counterpart fall back to FEC_Auto.
 									// These are 8/9, 3/5, 4/5, 9/10 and None.
 									Transponder_Titan.FEC_Ti_Sat_And_Cable satAndCableFec = (Transponder_Titan.FEC_Ti_Sat_And_Cable)t.FEC;
-									Transponder_Titan.FEC_Ti_Terrestrial newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+									Transponder_Titan.FEC_Ti_Terrestrial newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 									switch (satAndCableFec)
 									{
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_1_2:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_1_2;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_1_2;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_2_3:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_2_3;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_2_3;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_3_4:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_3_4;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_3_4;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_5_6:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_5_6;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_5_6;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_7_8:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_7_8;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_7_8;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_8_9:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_3_5:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_4_5:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_9_10:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_None:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 										default:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 									}
 									
-									t.FEC = (int)newFecc;
+									t.FEC = (int)newFec;
 								}
 								else if (oldFeType == Satellite_Titan.FeType_Ti.Cable)
 								{
@@ -522,48 +522,48 @@ namespace SatChannelListEditor
 
 
 									Transponder_Titan.FEC_Ti_Sat_And_Cable satAndCableFec = (Transponder_Titan.FEC_Ti_Sat_And_Cable)t.FEC;
-									Transponder_Titan.FEC_Ti_Terrestrial newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+									Transponder_Titan.FEC_Ti_Terrestrial newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 									switch (satAndCableFec)
 									{
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_1_2:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_1_2;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_1_2;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_2_3:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_2_3;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_2_3;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_3_4:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_3_4;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_3_4;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_5_6:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_5_6;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_5_6;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_7_8:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_7_8;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_7_8;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_8_9:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_3_5:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_4_5:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_9_10:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 										case Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_None:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 										default:
-											newFecc = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto;
 											break;
 									}
 									
-									t.FEC = (int)newFecc;
+									t.FEC = (int)newFec;
 								}
 							}
 							else
@@ -634,33 +634,33 @@ namespace SatChannelListEditor
 
 
 									Transponder_Titan.FEC_Ti_Terrestrial terrestrialFec = (Transponder_Titan.FEC_Ti_Terrestrial)t.FEC;
-									Transponder_Titan.FEC_Ti_Sat_And_Cable newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto;
+									Transponder_Titan.FEC_Ti_Sat_And_Cable newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto;
 									switch (terrestrialFec)
 									{
 										case Transponder_Titan.FEC_Ti_Terrestrial.FEC_1_2:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_1_2;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_1_2;
 											break;
 										case Transponder_Titan.FEC_Ti_Terrestrial.FEC_2_3:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_2_3;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_2_3;
 											break;
 										case Transponder_Titan.FEC_Ti_Terrestrial.FEC_3_4:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_3_4;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_3_4;
 											break;
 										case Transponder_Titan.FEC_Ti_Terrestrial.FEC_5_6:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_5_6;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_5_6;
 											break;
 										case Transponder_Titan.FEC_Ti_Terrestrial.FEC_7_8:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_7_8;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_7_8;
 											break;
 										case Transponder_Titan.FEC_Ti_Terrestrial.FEC_Auto:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto;
 											break;
 										default:
-											newFecc = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto;
+											newFec = Transponder_Titan.FEC_Ti_Sat_And_Cable.FEC_Auto;
 											break;
 									}
 									
-									t.FEC = (int)newFecc;
+									t.FEC = (int)newFec;
 								}
 							}
 						}

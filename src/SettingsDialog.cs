@@ -899,14 +899,14 @@ namespace SatChannelListEditor
             try
             {
                 // FTP connection test
-                using (AlexPilotti.FTPS.Client.FTPSClient FtpClient = new AlexPilotti.FTPS.Client.FTPSClient())
+                using (AlexPilotti.FTPS.Client.FTPSClient ftpClient = new AlexPilotti.FTPS.Client.FTPSClient())
                 {
                     // TryParse overwrites this value. A non-numeric entry sets port to 0, not 21.
                     int port = 21; // default port for FTP
                     int.TryParse(m_Enigma2_FtpPortTextBox.Text, out port);
                     // ClearText mode with no certificate callback or client certificate. The last
                     // argument is a 30000 ms timeout.
-                    FtpClient.Connect(m_Enigma2_HostnameTextBox.Text, port, new System.Net.NetworkCredential(m_Enigma2_UsernameTextBox.Text, m_Enigma2_PasswordTextBox.Text), 
+                    ftpClient.Connect(m_Enigma2_HostnameTextBox.Text, port, new System.Net.NetworkCredential(m_Enigma2_UsernameTextBox.Text, m_Enigma2_PasswordTextBox.Text), 
                                             AlexPilotti.FTPS.Client.ESSLSupportMode.ClearText, 
                                             null,   //RemoteCertificateValidationCallback 
                                             null,   //X509Certificate 
@@ -915,8 +915,8 @@ namespace SatChannelListEditor
                                             0, 
                                             30000); //Timeout
                     
-                    FtpClient.SetCurrentDirectory(m_Enigma2_RemoteFolderTextBox.Text);
-                    string currdir = FtpClient.GetCurrentDirectory();
+                    ftpClient.SetCurrentDirectory(m_Enigma2_RemoteFolderTextBox.Text);
+                    string currdir = ftpClient.GetCurrentDirectory();
                     // Collapses doubled slashes in the server's reply. For example, "//var/etc"
                     // becomes "/var/etc" before it is compared with the typed folder.
                     currdir = currdir.Replace("//", "/");

@@ -272,19 +272,19 @@ namespace SatChannelListEditor
                 strSatelliteName = ParentSatellite.Name;
             }
 
-            string strLongitude = string.Empty;
+            string strSystem = string.Empty;
             // Any value that is not second generation, including an undefined one, is shown as
             // "DVB_S".
             if (FEC_NeutrinoHD.IsDVBS2(FEC))
             {
-                strLongitude = "DVB_S2";
+                strSystem = "DVB_S2";
             }
             else
             {
-                strLongitude = "DVB_S";
+                strSystem = "DVB_S";
             }
 
-            ListViewItem item = new ListViewItem(new string[] { strSatelliteName, Pol.ToString(), Frequency.ToString(), SR.ToString(), ONID.ToString(), TID.ToString(), FEC_NeutrinoHD.ToString(FEC), strLongitude });
+            ListViewItem item = new ListViewItem(new string[] { strSatelliteName, Pol.ToString(), Frequency.ToString(), SR.ToString(), ONID.ToString(), TID.ToString(), FEC_NeutrinoHD.ToString(FEC), strSystem });
             item.Tag = this;
 
             return item;
@@ -301,14 +301,14 @@ namespace SatChannelListEditor
                 strSatelliteName = ParentSatellite.Name;
             }
 
-            string strLongitude = string.Empty;
+            string strSystem = string.Empty;
             if (FEC_NeutrinoHD.IsDVBS2(FEC))
             {
-                strLongitude = "DVB_S2";
+                strSystem = "DVB_S2";
             }
             else
             {
-                strLongitude = "DVB_S";
+                strSystem = "DVB_S";
             }
 
             listViewItem.SubItems[0].Text = strSatelliteName;
@@ -318,7 +318,7 @@ namespace SatChannelListEditor
             listViewItem.SubItems[4].Text = ONID.ToString();
             listViewItem.SubItems[5].Text = TID.ToString();
             listViewItem.SubItems[6].Text = FEC_NeutrinoHD.ToString(FEC);
-            listViewItem.SubItems[7].Text = strLongitude;
+            listViewItem.SubItems[7].Text = strSystem;
         }
     }
 }

@@ -740,13 +740,13 @@ namespace SatChannelListEditor
 						List<ListViewItem> radioChannelsToRemove = new List<ListViewItem>();
 						foreach (Channel chan in radioChannelsWithChangingTransponder)
 						{
-							foreach (ListViewItem tvItem in m_RadioListView.Items)
+							foreach (ListViewItem radioItem in m_RadioListView.Items)
 							{
-								Channel c = tvItem.Tag as Channel;
+								Channel c = radioItem.Tag as Channel;
 								if (c != null && c == chan)
 								{
 									m_ChannelList.RadioChannels.Remove(c);
-									radioChannelsToRemove.Add(tvItem);
+									radioChannelsToRemove.Add(radioItem);
 									break;
 								}
 							}

@@ -481,7 +481,7 @@ namespace SatChannelListEditor {
 				// object; the transponder is compared by reference. The name and provider are not
 				// compared.
 				if ((chan.SID == iSID) && (chan.VPID == iVPID) && (chan.APID == iAPID) && (chan.PPID == iPPID) &&
-				    ((object)chan.ParentTransponder == m_TransponderComboBox.SelectedItem)) {
+				    (chan.ParentTransponder == m_TransponderComboBox.SelectedItem)) {
 					if (m_bCreateNewChannel) {
 						SetErrorProviderForTextBox(m_SIDTextBox, Properties.Resources.ChannelAlreadyExists);
 						return false;
@@ -489,7 +489,7 @@ namespace SatChannelListEditor {
 					else {
 						// In edit mode the channel being edited always matches itself, so only a
 						// different channel counts as a duplicate.
-						if ((object)chan != (object)m_Channel) {
+						if (chan != m_Channel) {
 							SetErrorProviderForTextBox(m_SIDTextBox, Properties.Resources.ChannelAlreadyExists);
 							return false;
 						}

@@ -356,11 +356,11 @@ namespace SatChannelListEditor
             // searched.
             if (m_Configuration.CurrentChannelType == ChannelType.TV)
             {
-                m_ChannelList.TVChannels.Add((Channel)m_Channel);
+                m_ChannelList.TVChannels.Add(m_Channel);
             }
             else
             {
-                m_ChannelList.RadioChannels.Add((Channel)m_Channel);
+                m_ChannelList.RadioChannels.Add(m_Channel);
             }            
             ListViewItem newChannelItem = m_Channel.ToListViewItem(null);
             m_ChannelListView.Items.Add(newChannelItem);                       
@@ -598,7 +598,7 @@ namespace SatChannelListEditor
                 // all match. The transponder is compared by reference against the selected combo
                 // item, not by frequency. The list searched is the one for the configured current
                 // type, the same list AddNewChannel adds to.
-                if (channel.SID == iSID && channel.VPID == iVPID && channel.APID == iAPID && channel.PPID == iPPID && (object)channel.ParentTransponder == m_TransponderComboBox.SelectedItem)
+                if (channel.SID == iSID && channel.VPID == iVPID && channel.APID == iAPID && channel.PPID == iPPID && channel.ParentTransponder == m_TransponderComboBox.SelectedItem)
                 {
                     // When creating, any match is a duplicate. When editing, the channel being
                     // edited is skipped by reference, so saving it unchanged still passes.
@@ -607,7 +607,7 @@ namespace SatChannelListEditor
                         SetErrorProviderForTextBox(m_SIDTextBox, Resources.ChannelAlreadyExists);
                         return false;
                     }
-                    else if ((object)channel != (object)m_Channel)
+                    else if (channel != m_Channel)
                     {                        
                         SetErrorProviderForTextBox(m_SIDTextBox, Resources.ChannelAlreadyExists);
                         return false;

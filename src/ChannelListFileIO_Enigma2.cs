@@ -543,7 +543,7 @@ namespace SatChannelListEditor
                 foreach (Transponder t in channelList.Transponders)
                 {
                     Transponder_Enigma2 transponder = t as Transponder_Enigma2;
-                    if (transponder == null || (object)transponder.ParentSatellite != (object)satellite)
+                    if (transponder == null || transponder.ParentSatellite != satellite)
                     {
                         continue;
                     }

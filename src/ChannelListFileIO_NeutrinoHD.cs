@@ -740,7 +740,7 @@ namespace SatChannelListEditor
                     // Transponders are tied to satellites by object identity, not by index or
                     // name. A transponder whose ParentSatellite is not one of the objects in
                     // channelList.Satellites is never written.
-                    if ((object)transponder.ParentSatellite == (object)satellite)
+                    if (transponder.ParentSatellite == satellite)
                     {
                         System.Xml.XmlElement transponderElement = xmlDoc.CreateElement(SERVICESXML_TRANSPONDER);
                         satelliteElement.AppendChild(transponderElement);
@@ -762,7 +762,7 @@ namespace SatChannelListEditor
                             // Channels are matched to their transponder by object identity. A
                             // channel whose ParentTransponder is not in channelList.Transponders
                             // is left out of services.xml.
-                            if ((object)channel.ParentTransponder == (object)transponder)
+                            if (channel.ParentTransponder == transponder)
                             {
                                 AddServiceNodeToTransponderNode(xmlDoc, transponderElement, channel);
                             }
@@ -770,7 +770,7 @@ namespace SatChannelListEditor
 
                         foreach (Channel_NeutrinoHD channel in channelList.RadioChannels)
                         {
-                            if ((object)channel.ParentTransponder == (object)transponder)
+                            if (channel.ParentTransponder == transponder)
                             {
                                 AddServiceNodeToTransponderNode(xmlDoc, transponderElement, channel);
                             }

@@ -302,7 +302,7 @@ namespace SatChannelListEditor
             // and the tokens would still be read by position.
             index = Convert.ToInt32(values[0]);
             longitude = Convert.ToInt32(values[1]);
-            band = values[2].ToString();
+            band = values[2];
 
             Satellite satellite = new Satellite(index, name, longitude, band);
 
@@ -393,7 +393,7 @@ namespace SatChannelListEditor
             bType = Convert.ToChar(values[1]);
             position = Convert.ToInt32(values[2]);
             pol = Convert.ToChar(values[3]);
-            crypt = Convert.ToString(values[4]);
+            crypt = values[4];
             char bLockChar = Convert.ToChar(values[5]);
             char bSkipChar = Convert.ToChar(values[6]);
             frequency = Convert.ToInt32(values[7]);

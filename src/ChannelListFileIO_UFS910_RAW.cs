@@ -795,19 +795,19 @@ namespace SatChannelListEditor
             arrSatBytes[0] = (byte)(arrSatBytes.Length - 5);
 
             // lo1
-            int iValue = (int)(sat.LO1Frequency);
+            int iValue = sat.LO1Frequency;
             // Convert.ToByte throws when the high byte is more than 255, so the frequencies have
             // to fit in 16 bits.
             arrSatBytes[7] = Convert.ToByte(iValue % 256);
             arrSatBytes[8] = Convert.ToByte(iValue / 256);
 
             // lo2
-            iValue = (int)(sat.LO2Frequency);
+            iValue = sat.LO2Frequency;
             arrSatBytes[9] = Convert.ToByte(iValue % 256);
             arrSatBytes[10] = Convert.ToByte(iValue / 256);
 
             // bandswitch
-            iValue = (int)(sat.BandSwitchFrequency);
+            iValue = sat.BandSwitchFrequency;
             arrSatBytes[11] = Convert.ToByte(iValue % 256);
             arrSatBytes[12] = Convert.ToByte(iValue / 256);
 

@@ -192,7 +192,7 @@ namespace SatChannelListEditor
                 else
                 {
                     // The system is not one of the four named ones, so the raw number is shown.
-                    sModulation=((int)this.Modulation).ToString();
+                    sModulation=this.Modulation.ToString();
                 }
             }
 
@@ -216,7 +216,7 @@ namespace SatChannelListEditor
                 }
                 else
                 {
-                    sFEC = ((int)this.FEC).ToString();
+                    sFEC = this.FEC.ToString();
                 }
             }
 
@@ -269,7 +269,7 @@ namespace SatChannelListEditor
                 }
                 else
                 {
-                    sModulation = ((int)this.Modulation).ToString();
+                    sModulation = this.Modulation.ToString();
                 }
             }
 
@@ -290,7 +290,7 @@ namespace SatChannelListEditor
                 }
                 else
                 {
-                    sFEC = ((int)this.FEC).ToString();
+                    sFEC = this.FEC.ToString();
                 }
             }
 

@@ -553,11 +553,11 @@ namespace SatChannelListEditor
                     transponderElement.SetAttribute("symbol_rate", transponder.SR.ToString());
                     transponderElement.SetAttribute("polarization", ((int)transponder.Polarization).ToString());
                     transponderElement.SetAttribute("fec_inner", ((int)transponder.FEC).ToString());
-                    if ((int)transponder.System != -1)
+                    if (transponder.System != Transponder_Enigma2.System_E2.Undefined)
                     {
                         transponderElement.SetAttribute("system", ((int)transponder.System).ToString());
                     }
-                    if ((int)transponder.Modulation != -1)
+                    if (transponder.Modulation != Transponder_Enigma2.Modulation_E2.Undefined)
                     {
                         transponderElement.SetAttribute("modulation", ((int)transponder.Modulation).ToString());
                     }

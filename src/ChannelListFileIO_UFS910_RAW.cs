@@ -388,21 +388,21 @@ namespace SatChannelListEditor
 
         {
             if ((iFavoriteEntries & m_iValueForFavoriteList1) == m_iValueForFavoriteList1)
-                SetFavoriteEntry(channelList, chan, 1);
+                SetFavoriteEntry(channelList, chan, m_iValueForFavoriteList1);
             if ((iFavoriteEntries & m_iValueForFavoriteList2) == m_iValueForFavoriteList2)
-                SetFavoriteEntry(channelList, chan, 2);
+                SetFavoriteEntry(channelList, chan, m_iValueForFavoriteList2);
             if ((iFavoriteEntries & m_iValueForFavoriteList3) == m_iValueForFavoriteList3)
-                SetFavoriteEntry(channelList, chan, 4);
+                SetFavoriteEntry(channelList, chan, m_iValueForFavoriteList3);
             if ((iFavoriteEntries & m_iValueForFavoriteList4) == m_iValueForFavoriteList4)
-                SetFavoriteEntry(channelList, chan, 8);
+                SetFavoriteEntry(channelList, chan, m_iValueForFavoriteList4);
             if ((iFavoriteEntries & m_iValueForFavoriteList5) == m_iValueForFavoriteList5)
-                SetFavoriteEntry(channelList, chan, 16);
+                SetFavoriteEntry(channelList, chan, m_iValueForFavoriteList5);
             if ((iFavoriteEntries & m_iValueForFavoriteList6) == m_iValueForFavoriteList6)
-                SetFavoriteEntry(channelList, chan, 32);
+                SetFavoriteEntry(channelList, chan, m_iValueForFavoriteList6);
             if ((iFavoriteEntries & m_iValueForFavoriteList7) == m_iValueForFavoriteList7)
-                SetFavoriteEntry(channelList, chan, 64);
+                SetFavoriteEntry(channelList, chan, m_iValueForFavoriteList7);
             if ((iFavoriteEntries & m_iValueForFavoriteList8) == m_iValueForFavoriteList8)
-                SetFavoriteEntry(channelList, chan, 128);
+                SetFavoriteEntry(channelList, chan, m_iValueForFavoriteList8);
         }
 
         /// <summary>

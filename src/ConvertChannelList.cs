@@ -121,8 +121,8 @@ namespace SatChannelListEditor
                         // -1 is used as "not set". In that case the System and Modulation
                         // properties are left at the constructor's defaults (see the assignments
                         // after construction).
-                        Transponder_Enigma2.System_E2 newSystem = (Transponder_Enigma2.System_E2)(-1); //unknown
-                        Transponder_Enigma2.Modulation_E2 newModulation = (Transponder_Enigma2.Modulation_E2)(-1); //unknown
+                        Transponder_Enigma2.System_E2 newSystem = Transponder_Enigma2.System_E2.Undefined; //unknown
+                        Transponder_Enigma2.Modulation_E2 newModulation = Transponder_Enigma2.Modulation_E2.Undefined; //unknown
 
                         // FEC_Auto is the fallback for every source value that is not handled
                         // below, including FEC_UNDEFINED.
@@ -277,9 +277,9 @@ namespace SatChannelListEditor
                             addTransp2.Flags = newFlags;
                         // The -1 sentinel keeps a DVB-S transponder on the constructor's default
                         // system.
-                        if (newSystem != (Transponder_Enigma2.System_E2)(-1))
+                        if (newSystem != Transponder_Enigma2.System_E2.Undefined)
                             addTransp2.System = newSystem;
-                        if (newModulation != (Transponder_Enigma2.Modulation_E2)(-1))
+                        if (newModulation != Transponder_Enigma2.Modulation_E2.Undefined)
                             addTransp2.Modulation = newModulation;
                     }
                 }
@@ -479,7 +479,7 @@ namespace SatChannelListEditor
             // UFS converters do when the target is not V3.
             foreach (Transponder_Enigma2 tempTransp in channelList.Transponders)
             {
-                if (tempTransp.System != (Transponder_Enigma2.System_E2)(-1)) // only for transponders with a known system
+                if (tempTransp.System != Transponder_Enigma2.System_E2.Undefined) // only for transponders with a known system
                     tempTransp.Flags = 0;                                     // remove "automatically select best tuner" flag
             }
         }
@@ -1817,8 +1817,8 @@ namespace SatChannelListEditor
                             newPolarisation = Transponder_Enigma2.Polarization_E2.Vertical;
                         string addN = string.Empty;
                         addN = TransponderEditor_Enigma2.CalculateNamespace(newNamespace, newFrequency, newONID, newTID);
-                        Transponder_Enigma2.System_E2 newSystem = (Transponder_Enigma2.System_E2)(-1); //unknown
-                        Transponder_Enigma2.Modulation_E2 newModulation = (Transponder_Enigma2.Modulation_E2)(-1); //unknown
+                        Transponder_Enigma2.System_E2 newSystem = Transponder_Enigma2.System_E2.Undefined; //unknown
+                        Transponder_Enigma2.Modulation_E2 newModulation = Transponder_Enigma2.Modulation_E2.Undefined; //unknown
 
                         Transponder_Enigma2.FEC_E2 newFEC = Transponder_Enigma2.FEC_E2.FEC_Auto;
                         int newFlags = -1;
@@ -1950,9 +1950,9 @@ namespace SatChannelListEditor
                         // construction, and only when they are known.
                         if (newReceiver != Receiver.Enigma2_V3)
                             addTransp2.Flags = newFlags;
-                        if (newSystem != (Transponder_Enigma2.System_E2)(-1))
+                        if (newSystem != Transponder_Enigma2.System_E2.Undefined)
                             addTransp2.System = newSystem;
-                        if (newModulation != (Transponder_Enigma2.Modulation_E2)(-1))
+                        if (newModulation != Transponder_Enigma2.Modulation_E2.Undefined)
                             addTransp2.Modulation = newModulation;
                     }
                 }
@@ -3218,8 +3218,8 @@ namespace SatChannelListEditor
                         string addN = string.Empty;
                         addN = TransponderEditor_Enigma2.CalculateNamespace(newNamespace, newFrequency, newONID, newTID);
 
-                        Transponder_Enigma2.System_E2 newSystem = (Transponder_Enigma2.System_E2)(-1); //unknown
-                        Transponder_Enigma2.Modulation_E2 newModulation = (Transponder_Enigma2.Modulation_E2)(-1); //unknown
+                        Transponder_Enigma2.System_E2 newSystem = Transponder_Enigma2.System_E2.Undefined; //unknown
+                        Transponder_Enigma2.Modulation_E2 newModulation = Transponder_Enigma2.Modulation_E2.Undefined; //unknown
 
                         Transponder_Enigma2.FEC_E2 newFEC = Transponder_Enigma2.FEC_E2.FEC_Auto;
                         int newFlags = -1;
@@ -3270,9 +3270,9 @@ namespace SatChannelListEditor
                         // transponders get -1, and V3 targets get nothing written.
                         if (newReceiver != Receiver.Enigma2_V3)
                             addTransp2.Flags = newFlags;
-                        if (newSystem != (Transponder_Enigma2.System_E2)(-1))
+                        if (newSystem != Transponder_Enigma2.System_E2.Undefined)
                             addTransp2.System = newSystem;
-                        if (newModulation != (Transponder_Enigma2.Modulation_E2)(-1))
+                        if (newModulation != Transponder_Enigma2.Modulation_E2.Undefined)
                             addTransp2.Modulation = newModulation;
                     }
                 }

@@ -163,9 +163,9 @@ namespace SatChannelListEditor
             // The -1 casts are outside every declared member; the list view code checks for
             // exactly this value to leave the column blank.
             m_iFlags = -1;
-            m_System = (System_E2)(-1);
-            m_Modulation = (Modulation_E2)(-1);
-            m_RollOff = (RollOff_E2)(-1);
+            m_System = System_E2.Undefined;
+            m_Modulation = Modulation_E2.Undefined;
+            m_RollOff = RollOff_E2.Undefined;
             m_Pilot = (Pilot_E2)(-1);
         }
 
@@ -373,13 +373,13 @@ namespace SatChannelListEditor
 
             string strModulation = string.Empty;
             // A -1 value means "not set" and leaves the cell empty instead of showing "-1".
-            if (Modulation != (Modulation_E2)(-1))
+            if (Modulation != Modulation_E2.Undefined)
             {
                 strModulation = Modulation.ToString();
             }
 
             string strSystem = string.Empty;
-            if (System != (System_E2)(-1))
+            if (System != System_E2.Undefined)
             {
                 strSystem = System.ToString();
             }
@@ -415,13 +415,13 @@ namespace SatChannelListEditor
             }
 
             string strModulation = string.Empty;
-            if (Modulation != (Modulation_E2)(-1))
+            if (Modulation != Modulation_E2.Undefined)
             {
                 strModulation = Modulation.ToString();
             }
 
             string strSystem = string.Empty;
-            if (System != (System_E2)(-1))
+            if (System != System_E2.Undefined)
             {
                 strSystem = System.ToString();
             }

@@ -908,9 +908,8 @@ namespace SatChannelListEditor
 			ResetErrorProviderForTextBox(m_SubtitlePIDTextBox);
 			ResetErrorProviderForComboBox(m_TransponderComboBox);
 
-			//Satellite and transponder
-			if (m_bCreateNewChannel == true
-				&& (m_SatelliteComboBox.SelectedItem == null || m_TransponderComboBox.SelectedItem == null))
+			//Transponder: the list holds only the selected satellite's transponders
+			if (m_bCreateNewChannel == true && m_TransponderComboBox.SelectedItem == null)
 			{
 				SetErrorProviderForComboBox(m_TransponderComboBox);
 				return false;

@@ -442,7 +442,7 @@ namespace SatChannelListEditor {
 			ResetErrorProviderForTextBox(m_PPIDTextBox);
 			m_ErrorProvider.SetError(m_TransponderComboBox, string.Empty);
 
-			if (m_bCreateNewChannel && (!(m_SatelliteComboBox.SelectedItem is Satellite) || !(m_TransponderComboBox.SelectedItem is Transponder))) {
+			if (m_bCreateNewChannel && !(m_TransponderComboBox.SelectedItem is Transponder)) {
 				m_ErrorProvider.SetError(m_TransponderComboBox, Properties.Resources.ErrorProviderValidValue);
 				return false;
 			}

@@ -31,12 +31,15 @@ namespace SatChannelListEditor
 			InitializeComponent();
 		  m_SelectedChannels = new List<Channel>();
 			m_Configuration = config;
-			// A receiver with no case here, for example UFS_910_RAW, leaves m_ChannelList null,
+			// A receiver with no case here, for example NeutrinoHD, leaves m_ChannelList null,
 			// and the next line then throws.
 			switch (m_Configuration.CurrentReceiver)
       {
         case Receiver.UFS_821:
           m_ChannelList = ChannelListFileIO_UFS821.ReadChannelList(strFilenameOrFolder);
+          break;
+        case Receiver.UFS_910_RAW:
+          m_ChannelList = ChannelListFileIO_UFS910_RAW.ReadChannelList(strFilenameOrFolder);
           break;
         case Receiver.UFS_910_XML:
 					m_ChannelList = ChannelListFileIO_UFS910_XML.ReadChannelList(strFilenameOrFolder);

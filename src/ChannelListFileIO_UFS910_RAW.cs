@@ -27,6 +27,8 @@ namespace SatChannelListEditor
         static private byte[] m_CarrierDatHeader = new byte[56];
         static private byte[] m_ServiceDatHeader = new byte[74];
         static private byte[] m_FavoriteDatHeader = new byte[45];
+        // The records of the satellites with index 0, 200 or 201, which the list leaves out.
+        static private List<byte[]> m_HiddenSatelliteBytes = new List<byte[]>();
 
         public static Dictionary<int, int> m_DicFavoriteLists = new Dictionary<int, int>();
 
@@ -200,6 +202,7 @@ namespace SatChannelListEditor
 
             // and now the sats
             iCursor = 57;
+            m_HiddenSatelliteBytes.Clear();
 
             while (iCursor < arrFileBytes.Length - 1)
 
@@ -219,11 +222,12 @@ namespace SatChannelListEditor
                 for (int iSubIndex = 0; iSubIndex < arrSatelliteBytes.Length; iSubIndex++)
                     sat.SatelliteBytes[iSubIndex] = arrSatelliteBytes[iSubIndex];
 
-                // Satellites with index 0, 200 or 201 are read so the cursor moves past them, but
-                // they are dropped from the list. Because WriteSatellites only writes the listed
-                // satellites, those records are missing from the file after a save.
+                // Satellites with index 0, 200 or 201 are left out of the list. Their records are
+                // kept aside, and WriteSatellites writes them back before the listed satellites.
                 if (sat.Index != 0 && sat.Index != 200 && sat.Index != 201)
                     channelList.Satellites.Add(sat);
+                else
+                    m_HiddenSatelliteBytes.Add(arrSatelliteBytes);
 
                 iCursor = iCursor + iSatBlockSize;
             }
@@ -535,12 +539,12 @@ namespace SatChannelListEditor
                 iSID, iONID, iTID, iVPID, iAPID, iPPID, bHD);
 
             // A channel belongs to a transponder only when frequency, TID, ONID and satellite
-            // index all match. This throws when a transponder has no parent satellite, because
-            // ParentSatellite is then null.
+            // index all match. A transponder with no parent satellite matches no channel.
             foreach (Transponder trans in channelList.Transponders)
                 if (chan.Frequency == trans.Frequency &&
                     chan.TID == trans.TID &&
                     chan.ONID == trans.ONID &&
+                    trans.ParentSatellite != null &&
                     iSatIndex == trans.ParentSatellite.Index)
                 {
                     chan.ParentTransponder = trans;
@@ -714,7 +718,7 @@ namespace SatChannelListEditor
 
         static private void WriteSatellites(ChannelList channelList, string strFolder)
         {
-            List<byte[]> lstSatelliteBytes = new List<byte[]>();
+            List<byte[]> lstSatelliteBytes = new List<byte[]>(m_HiddenSatelliteBytes);
 
             foreach (Satellite satellite in channelList.Satellites)
 
@@ -1132,10 +1136,8 @@ namespace SatChannelListEditor
             arrShowBytes[33] = (byte)(channel.Frequency % 256);
             arrShowBytes[34] = (byte)(channel.Frequency / 256);
 
-            // This stores the length in characters, not the UTF-8 byte count, so it differs from
-            // the name bytes for names with non-ASCII letters. The reader does not rely on this
-            // byte for the name length.
-            arrShowBytes[43] = (byte)channel.Name.Length;
+            // The length of the UTF-8 name bytes, as for the satellite name.
+            arrShowBytes[43] = (byte)arrChannelName.Length;
 
             int iChecksum = 0;
             for (int iIndex = 0; iIndex < arrShowBytes.Length - 2; iIndex++)

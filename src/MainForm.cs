@@ -87,8 +87,8 @@ namespace SatChannelListEditor
             m_NewToolStripMenuItem.Enabled = m_Configuration.CanCreateNewChannelListFromScratch;
             m_SaveToolStripMenuItem.Enabled = bListOpen;
             m_SaveAsToolStripMenuItem.Enabled = bListOpen;
-            // AddChannelFromChannelListDialog has no reader for these two receivers.
-            m_ImportToolStripMenuItem.Enabled = bListOpen && (receiver != Receiver.UFS_910_RAW) && (receiver != Receiver.NeutrinoHD);
+            // AddChannelFromChannelListDialog has no reader for this receiver.
+            m_ImportToolStripMenuItem.Enabled = bListOpen && (receiver != Receiver.NeutrinoHD);
             m_DownloadToolStripMenuItem.Enabled = bReceiverCommunication;
             m_UploadToolStripMenuItem.Enabled = bReceiverCommunication && bListOpen;
         }

@@ -286,7 +286,7 @@ namespace SatChannelListEditor
                             strFile == "channel" ||
                             strFile == "provider" ||
                             strFile == "bouquets.cfg" ||
-                            strFile.StartsWith("bouquets."))
+                            (strFile.StartsWith("bouquets.") && strFile != "bouquets.cfg.default"))
                         {
                             m_Configuration.PostMessage(string.Format(Properties.Resources.MessageFtpUpload, strSource, strDestination), true);
                             // PutFile is given the bare name, so the file lands in the current

@@ -29,7 +29,7 @@ namespace SatChannelListEditor.Tests
                 sb.Append("\n");
             }
             foreach (Transponder t in list.Transponders)
-                sb.Append(string.Join("|", "T", t.Frequency, t.SR, t.TID, t.ONID, t.Pol, t.ParentSatellite.Name) + "\n");
+                sb.Append(string.Join("|", "T", t.Frequency, t.SR, t.TID, t.ONID, t.Pol, t.ParentSatellite?.Name) + "\n");
             List<Channel> channels = new List<Channel>(list.TVChannels);
             channels.AddRange(list.RadioChannels);
             foreach (Channel c in channels)
@@ -184,24 +184,27 @@ namespace SatChannelListEditor.Tests
         {
             // favourite: list number, type (1 TV, 2 radio), sub-header size 4, name length
             WriteDat("favorite.dat", 45, Record(11, "Fav", 9, 3, 1, 4, 1, 5, 4, 7, 3), Record(11, "RFav", 9, 3, 2, 4, 2, 5, 4, 7, 4));
-            // satellite: index 1, LO1 9750, LO2 10600, band switch 11700, name length
+            // satellite: index 1, LO1 9750, LO2 10600, band switch 11700, name length; index 200 is left out of the list
             WriteDat("sat.dat", 57, Record(34, "Astra", 32, 4, 1, 7, 9750 % 256, 8, 9750 / 256, 9, 10600 % 256, 10, 10600 / 256,
-                11, 11700 % 256, 12, 11700 / 256, 31, 5));
-            // transponder: satellite 1, H, 11494 MHz, 22000 kSym/s, TID 1025, ONID 1, DVB-S
-            WriteDat("carrier.dat", 56, Record(29, "", 0, 3, 1, 4, 1, 7, 11494 % 256, 8, 11494 / 256, 9, 22000 % 256, 10, 22000 / 256,
-                13, 1, 14, 4, 15, 1, 18, 0x40));
+                11, 11700 % 256, 12, 11700 / 256, 31, 5), Record(34, "Hidden", 32, 4, 200, 31, 6));
+            // transponder: satellite 1, H, 11494 MHz, 22000 kSym/s, TID 1025, ONID 1, DVB-S; the same first on satellite 200
+            int[] transponder = { 4, 1, 7, 11494 % 256, 8, 11494 / 256, 9, 22000 % 256, 10, 22000 / 256, 13, 1, 14, 4, 15, 1, 18, 0x40 };
+            WriteDat("carrier.dat", 56, Record(29, "", 0, new List<int>(transponder) { 3, 200 }.ToArray()), Record(29, "", 0, new List<int>(transponder) { 3, 1 }.ToArray()));
             // channel: flags (4 lock), number 1, type, favourite mask, SID, TID, ONID, APID, VPID, satellite 1, frequency
             int[] channel = { 5, 1, 11, 1, 13, 1, 14, 4, 15, 1, 17, 162, 23, 161, 32, 1, 33, 11494 % 256, 34, 11494 / 256 };
-            List<int> tv = new List<int>(channel) { 9, 1, 10, 1, 43, 6 };
+            List<int> tv = new List<int>(channel) { 9, 1, 10, 1, 43, 7 };
             List<int> radio = new List<int>(channel) { 3, 4, 9, 2, 10, 2, 43, 9 };
-            WriteDat("service.dat", 74, Record(46, "TV One", 44, tv.ToArray()), Record(46, "Radio One", 44, radio.ToArray()));
+            WriteDat("service.dat", 74, Record(46, "TV Öne", 44, tv.ToArray()), Record(46, "Radio One", 44, radio.ToArray()));
 
             ChannelList first = ChannelListFileIO_UFS910_RAW.ReadChannelList(m_Folder);
             ChannelListFileIO_UFS910_RAW.WriteChannelList(first, m_Folder);
             ChannelList second = ChannelListFileIO_UFS910_RAW.ReadChannelList(m_Folder);
 
-            AssertSame(first, second, "S|Astra|9750|10600|11700\nT|11494|22000|1025|1|H|Astra\nC|TV|TV One||1|1025|1|161|162|False|False|11494|Astra\n");
-            Assert.Contains("C|Radio|Radio One||1|1025|1|161|162|True|False|11494|Astra\nF|TV|Fav|TV One\nF|Radio|RFav|Radio One", Dump(second));
+            AssertSame(first, second, "S|Astra|9750|10600|11700\nT|11494|22000|1025|1|H|\nT|11494|22000|1025|1|H|Astra\nC|TV|TV Öne||1|1025|1|161|162|False|False|11494|Astra\n");
+            Assert.Contains("C|Radio|Radio One||1|1025|1|161|162|True|False|11494|Astra\nF|TV|Fav|TV Öne\nF|Radio|RFav|Radio One", Dump(second));
+            Assert.Contains("Hidden", File.ReadAllText(Path.Combine(m_Folder, "sat.dat")));
+            // The stored name length is the count of UTF-8 bytes.
+            Assert.Equal(7, File.ReadAllBytes(Path.Combine(m_Folder, "service.dat"))[74 + 43]);
         }
     }
 }

@@ -134,6 +134,18 @@ namespace SatChannelListEditor.Tests
             Assert.Equal(2, TV.Items.Count);
         }
 
+        // Import reads a list of the current receiver, here UFS910 raw, and lists its channels.
+        [Fact]
+        public void ImportDialogListsTheChannelsOfAUFS910RawList()
+        {
+            OpenAs("Enigma2_V4 UFS_910_RAW");
+            m_Form.SaveChannelList(m_Dir);
+
+            Assert.True(((ToolStripMenuItem)m_Form.MainMenuStrip.Items[0]).DropDownItems["m_ImportToolStripMenuItem"].Enabled);
+            using (AddChannelFromChannelListDialog dlg = new AddChannelFromChannelListDialog(m_Config, m_Dir))
+                Assert.Single(dlg.Controls.Find("m_ListView", true).Cast<ListView>().Single().Items);
+        }
+
         // A new channel takes its frequency and IDs from the transponder chosen in the editor. For a
         // satellite without transponders, such as one just added, OK keeps every receiver's editor open.
         [Theory]

@@ -170,6 +170,22 @@ namespace SatChannelListEditor.Tests
             Assert.False(transfer[1]());
         }
 
+        // In titan's standard folder an upload deletes the default files and puts none of them back.
+        [Fact]
+        public void TitanUploadToTheStandardFolderLeavesNoDefaultFiles()
+        {
+            Directory.CreateDirectory(Remote("/var/etc/titan"));
+            foreach (string name in new[] { "channel", "bouquets.cfg", "channel.default", "bouquets.cfg.default" })
+                File.WriteAllText(Remote("/var/etc/titan/" + name), "remote");
+            Func<bool>[] transfer = Connect("Titan", "kathrein");
+            m_Configuration.Titan_FtpRemoteFolder = "/var/etc/titan/";
+
+            Assert.True(transfer[0]());
+            Assert.True(transfer[1]());
+            Assert.Equal(new[] { "bouquets.cfg", "channel" }, Directory.GetFiles(Remote("/var/etc/titan")).Select(Path.GetFileName).OrderBy(n => n));
+            Directory.Delete(Remote("/var/etc/titan"), true);
+        }
+
         [Fact]
         public void TitanPiconFolderInsideTheListFolderIsCreatedOnUploadAndNotTakenForItOnDownload()
         {
